@@ -1,0 +1,233 @@
+using CalviLor.Service.Settings;
+using CalviLor.Util.Configuration;
+using Newtonsoft.Json.Linq;
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Web;
+
+namespace CalviLor.Handler
+{
+    /// <summary>
+    /// Espone i valori di configurazione prelevati dai file di configurazione.
+    /// </summary>
+    public class ConfigurationResourceHandler : UserAgentAwareHandler, IHttpHandler
+    {
+        #region IHttpHandler Members
+
+        /// <summary>
+        /// Gestisce la richiesta.
+        /// </summary>
+        /// <param name="context">Contesto della chiamata.</param>
+        public void ProcessRequest(HttpContext context)
+        {
+            StringBuilder output = new StringBuilder();
+            // The client configuration is written before the theme configuration.
+            output.Append(GetClientConfiguration());
+            output.Append(GetThemeConfiguration());
+
+            HttpResponse response = context.Response;
+            // The body is served as a script, so the client can load it with a script tag.
+            response.ContentType = "text/javascript";
+            response.Write(output.ToString());
+            response.Flush();
+        }
+
+        /// <summary>
+        /// Determina se questa istanza può essere riutilizzata da altre richieste.
+        /// </summary>
+        public bool IsReusable
+        {
+            get
+            {
+                // Returning false makes ASP.NET create a new handler for each request.
+                return false;
+            }
+        }
+
+        #endregion // IHttpHandler Members
+
+        /// <summary>
+        /// Restituisce i valori di configurazione del client.
+        /// </summary>
+        /// <returns>Valori di configurazione del client</returns>
+        private String GetClientConfiguration()
+        {
+            // The folder setting is mapped to a physical path, and then the file name is appended.
+            String filePath = Path.Combine(new[]
+            {
+                HttpContext.Current.Server.MapPath(ConfigurationManager.AppSettings["configurationFolder"]),
+                "release.json"
+            });
+
+            string[] jsonRows = File.ReadAllLines(filePath);
+
+            string clientConfig = CleanJson(jsonRows);
+            dynamic obj = null;
+
+            try
+            {
+                obj = JObject.Parse(clientConfig);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            string currencyConfig = obj.currency;
+            // The value from the file is passed as the default, so the stored setting wins and the
+            // file value is used only when no setting is stored.
+            obj.currency = CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SIMBOLO_VALUTA, currencyConfig);
+            string localeConfig = obj.language;
+            obj.language = CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LINGUA_PREDEFINITA, localeConfig);
+            // Each key must be in the file with a value that converts to the declared type,
+            // because the dynamic conversion to int or bool happens before any stored setting is
+            // consulted.
+            int requestTimeoutConfig = obj.ajax_requestTimeout;
+            // The stored text must parse as an integer, or int.Parse throws and the whole response
+            // fails.
+            obj.ajax_requestTimeout = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_TIMEOUT_RICHIESTE, requestTimeoutConfig.ToString()));
+            bool showTemporaryOrderRetrievalButtonConfig = obj.showTemporaryOrderRetrievalButton;
+            // bool.Parse accepts "True" and "False" in any case, which also covers the default
+            // produced by bool.ToString().
+            obj.showTemporaryOrderRetrievalButton = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_ORDINI_CLIENTE_VISUALIZZA_PULSANTE_PER_RECUPERO, showTemporaryOrderRetrievalButtonConfig.ToString()));
+            int defaultTurnConfig = obj.defaultTurn;
+            obj.defaultTurn = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_TURNO_PREDEFINITO, defaultTurnConfig.ToString()));
+            bool printOrderDirectlyOnPrintClickConfig = obj.printOrderDirectlyOnPrintClick;
+            obj.printOrderDirectlyOnPrintClick = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_STAMPA_IMMEDIATA_COMANDA, printOrderDirectlyOnPrintClickConfig.ToString()));
+            bool printOrderNoWaitPrintServerConfig = obj.printOrderNoWaitPrintServer;
+            obj.printOrderNoWaitPrintServer = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_STAMPA_SENZA_RISPOSTA_PRINT_SERVER, printOrderNoWaitPrintServerConfig.ToString()));
+            int tableStatusRefreshIntervalConfig = obj.tableStatusRefreshInterval;
+            obj.tableStatusRefreshInterval = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_INTERVALLO_TEMPORALE_AGGIORNAMENTO_STATO_TAVOLI, tableStatusRefreshIntervalConfig.ToString()));
+            int printMessageCheckPollingIntervalConfig = obj.print_message_check_polling_interval;
+            obj.print_message_check_polling_interval = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_INTERVALLO_TEMPORALE_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingIntervalConfig.ToString()));
+            int printMessageCheckPollingTriesConfig = obj.print_message_check_polling_tries;
+            obj.print_message_check_polling_tries = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_NUMERO_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingTriesConfig.ToString()));
+            bool audioNotificationEnabledConfig = obj.audioNotificationEnabled;
+            obj.audioNotificationEnabled = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_NOTIFICHE_AUDIO_ATTIVE, audioNotificationEnabledConfig.ToString()));
+
+            // The result is a script statement that declares a global variable for the client to
+            // read.
+            return "var MyOrderConfiguration = " + obj.ToString() + ";";
+        }
+
+        /// <summary>
+        /// Restituisce i valori di configurazione relativi al tema utilizzato.
+        /// </summary>
+        /// <returns>Valori di configurazione relativi al tema utilizzato</returns>
+        private String GetThemeConfiguration()
+        {
+            string themeName = ResolveTheme();
+            var filePath = HttpContext.Current.Server.MapPath(Path.Combine(ConfigurationManager.AppSettings["themesFolder"], themeName, "configuration/release.json"));
+
+            string[] jsonRows = File.ReadAllLines(filePath);
+
+            string themeConfig = CleanJson(jsonRows);
+            dynamic obj = null;
+
+            try
+            {
+                obj = JObject.Parse(themeConfig);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            try
+            {
+                string deviceConfig = obj.device_type;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            bool showImagesInOrderListConfig = obj.showImagesInOrderList;
+            // These theme settings are looked up with the theme name, so each theme can hold its
+            // own values.
+            obj.showImagesInOrderList = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_RIEPILOGO_ORDINE_VISUALIZZA_IMMAGINI, themeName, showImagesInOrderListConfig.ToString()));
+            bool showImagesInVariationGridConfig = obj.showImagesInVariationGrid;
+            obj.showImagesInVariationGrid = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_VISUALIZZA_IMMAGINI, themeName, showImagesInVariationGridConfig.ToString()));
+            bool showImagesInCategoryListConfig = obj.showImagesInCategoryList;
+            obj.showImagesInCategoryList = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_CATEGORIE_VISUALIZZA_IMMAGINI, themeName, showImagesInCategoryListConfig.ToString()));
+            bool showImagesInDishGridConfig = obj.showImagesInDishGrid;
+            obj.showImagesInDishGrid = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_VISUALIZZA_IMMAGINI, themeName, showImagesInDishGridConfig.ToString()));
+            int tablesGridColumns = obj.roomPage_tablesGridColumns;
+            obj.roomPage_tablesGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_NUMERO_COLONNE, themeName, tablesGridColumns.ToString()));
+            int dishesGridColumns = obj.orderPage_dishGridColumns;
+            obj.orderPage_dishGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_NUMERO_COLONNE, themeName, dishesGridColumns.ToString()));
+            int variationsGridColumns = obj.variationPage_variationGridColumns;
+            obj.variationPage_variationGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_NUMERO_COLONNE, themeName, variationsGridColumns.ToString()));
+            bool showDishesFilterConfig = obj.showDishesFilter;
+            obj.showDishesFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_RICERCA_TESTUALE_ATTIVA, themeName, showDishesFilterConfig.ToString()));
+            bool showVariationsFilterConfig = obj.showVariationsFilter;
+            obj.showVariationsFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_RICERCA_TESTUALE_ATTIVA, themeName, showVariationsFilterConfig.ToString()));
+            bool searchForDishesInAllCategoriesConfig = obj.searchForDishesInAllCategories;
+            obj.searchForDishesInAllCategories = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, searchForDishesInAllCategoriesConfig.ToString()));
+
+            // This is appended right after the client statement, so both variables arrive in one
+            // script.
+            return "var MyOrderThemeConfiguration = " + obj.ToString() + ";";
+        }
+
+        /// <summary>
+        /// Pulisce il json da eventuali commenti o spazi.
+        /// </summary>
+        /// <param name="jsonRows">Righe del file json</param>
+        /// <returns>Json ripulito dai commenti</returns>
+        private string CleanJson(string[] jsonRows)
+        {
+            string cleanJsonString = string.Empty;
+            bool isInCommentBlock = false;
+            for (int i = 0; i < jsonRows.Count(); i++)
+            {
+                string currentJsonRow = jsonRows[i];
+                if (isInCommentBlock)
+                {
+                    if (currentJsonRow.Contains("*/"))
+                    {
+                        currentJsonRow = currentJsonRow.Substring(currentJsonRow.IndexOf("*/") + 2);
+                        isInCommentBlock = false;
+                    }
+                    else
+                    {
+                        currentJsonRow = string.Empty;
+                    }
+                }
+                if (currentJsonRow.Contains("//"))
+                {
+                    if (currentJsonRow.Substring(0, currentJsonRow.IndexOf("//")).Count(c => '"'.Equals(c)) % 2 == 0)
+                    {
+                        // Single quotes are counted the same way, so the row is cut only when both
+                        // counts are even.
+                        if (currentJsonRow.Substring(0, currentJsonRow.IndexOf("//")).Count(c => '\''.Equals(c)) % 2 == 0)
+                        {
+                            currentJsonRow = currentJsonRow.Substring(0, currentJsonRow.IndexOf("//"));
+                        }
+                    }
+                }
+                if (currentJsonRow.Contains("/*"))
+                {
+                    if (currentJsonRow.Contains("*/") && currentJsonRow.IndexOf("*/") > currentJsonRow.IndexOf("/*"))
+                    {
+                        currentJsonRow = currentJsonRow.Substring(0, currentJsonRow.IndexOf("/*")) + currentJsonRow.Substring(currentJsonRow.IndexOf("*/") + 2);
+                    }
+                    else
+                    {
+                        currentJsonRow = currentJsonRow.Substring(0, currentJsonRow.IndexOf("/*"));
+                        isInCommentBlock = true;
+                    }
+                }
+                // The cleaned row is written back into the array passed in, which is then joined.
+                jsonRows[i] = currentJsonRow;
+            }
+            cleanJsonString = string.Join(Environment.NewLine, jsonRows);
+            // Text before the first "{" and after the last "}" is dropped, so only the outer
+            // object reaches the parser. With no "{" in the text, IndexOf returns -1 and Substring
+            // throws.
+            cleanJsonString = cleanJsonString.Substring(cleanJsonString.IndexOf("{"));
+            cleanJsonString = cleanJsonString.Substring(0, cleanJsonString.LastIndexOf("}") + 1);
+            return cleanJsonString;
+        }
+    }
+}

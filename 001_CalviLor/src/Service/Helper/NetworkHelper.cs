@@ -1,0 +1,49 @@
+using System.Text;
+using System.Net;
+using System.Net.Sockets;
+using CalviLor.Util.Configuration;
+using CalviLor.Util.Enumeration;
+using CalviLor.Service.Enum;
+
+namespace CalviLor.Service.Helper
+{
+    public class NetworkHelper
+    {
+        /// <summary>
+        /// Produce un messaggio di testo da mandare in broadcast
+        /// </summary>
+        public static void BroadcastUdpData(BroadcastMessageType message)
+        {
+            DoBroadcast(EnumExtension.GetStringValue(message));
+        }
+
+        /// <summary>
+        /// Produce un messaggio di testo da mandare in broadcast
+        /// </summary>
+        public static void BroadcastUdpData(BroadcastMessageType message, params object[] values)
+        {
+            DoBroadcast(string.Format(EnumExtension.GetStringValue(message), values));
+        }
+
+        /// <summary>
+        /// Settings are read and a new socket bound to the configured local port on each send, so
+        /// two broadcasts at once can collide on that port.
+        /// </summary>
+        private static void DoBroadcast(string message)
+        {
+            int localPort = int.Parse(ConfigurationManager.AppSettings["UdpBroadcastLocalPort"]);
+            int remotePort = int.Parse(ConfigurationManager.AppSettings["UdpBroadcastRemotePort"]);
+
+            UdpClient udpClient = new UdpClient(localPort);
+
+            IPEndPoint ip = new IPEndPoint(IPAddress.Broadcast, remotePort);
+
+            // Text is sent as ASCII, so any non-ASCII character becomes a question mark.
+            byte[] sendBytes = Encoding.ASCII.GetBytes(message);
+            udpClient.EnableBroadcast = true;
+
+            udpClient.Send(sendBytes, sendBytes.Length, ip);
+            udpClient.Close();
+        }
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.ServiceModel.Web;
+using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
+using log4net;
+using System.IdentityModel;
+using DotNetOpenAuth.OAuth.ChannelElements;
+
+namespace CalviLor.Service.Logging
+{
+    /// <summary>
+    /// Wraps an operation's invoker so each call writes one info line with user id, user agent and
+    /// message, and logs any exception before rethrowing it unchanged.
+    /// </summary>
+    public class LoggableOperationInvoker : IOperationInvoker
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(LoggableOperationInvoker).Name);
+        private IOperationInvoker originalInvoker;
+        private System.String messageToLog;
+
+        public LoggableOperationInvoker(IOperationInvoker originalInvoker, System.String messageToLog)
+        {
+            this.originalInvoker = originalInvoker;
+            // An empty or null message falls back to a fixed text.
+            this.messageToLog = System.String.IsNullOrEmpty(messageToLog) ? "Operation invoked" : messageToLog;
+        }
+
+        public System.Object[] AllocateInputs()
+        {
+            return this.originalInvoker.AllocateInputs();
+        }
+
+        public System.Object Invoke(System.Object instance, System.Object[] inputs, out System.Object[] outputs)
+        {
+            System.String userAgent = GetUserAgent();
+            System.Nullable<System.Int64> userId = GetUserId();
+
+            try
+            {
+                // The message is used as a format string with the operation inputs, so
+                // placeholders like {0} are filled with the arguments and a placeholder past the
+                // input count makes Format throw before the operation runs.
+                log.InfoFormat("UserId: {0}, User-agent: {1}, Message: {2}", userId == null ? "-" : userId.ToString(), userAgent, System.String.Format(this.messageToLog, inputs));
+                return this.originalInvoker.Invoke(instance, inputs, out outputs);
+            }
+            catch (System.Exception exc)
+            {
+                log.Error("Error during service operation", exc);
+                throw;
+            }
+        }
+
+        public System.IAsyncResult InvokeBegin(System.Object instance, System.Object[] inputs, System.AsyncCallback callback, System.Object state)
+        {
+            System.String userAgent = GetUserAgent();
+            System.Nullable<System.Int64> userId = GetUserId();
+
+            try
+            {
+                // The begin and end entries print the message as is, without filling in the
+                // inputs.
+                log.InfoFormat("UserId: {0}, User-agent: {1}, Message: (Begin) {2}", userId == null ? "-" : userId.ToString(), userAgent, this.messageToLog);
+                return this.originalInvoker.InvokeBegin(instance, inputs, callback, state);
+            }
+            catch (System.Exception exc)
+            {
+                log.Error("Error during service operation", exc);
+                throw;
+            }
+        }
+
+        public System.Object InvokeEnd(System.Object instance, out System.Object[] outputs, System.IAsyncResult result)
+        {
+            System.String userAgent = GetUserAgent();
+            System.Nullable<System.Int64> userId = GetUserId();
+
+            try
+            {
+                log.InfoFormat("UserId: {0}, User-agent: {1}, Message: (End) {2}", userId == null ? "-" : userId.ToString(), userAgent, this.messageToLog);
+                return this.originalInvoker.InvokeEnd(instance, out outputs, result);
+            }
+            catch (System.Exception exc)
+            {
+                log.Error("Error during service operation", exc);
+                throw;
+            }
+        }
+
+        public System.Boolean IsSynchronous
+        {
+            get { return this.originalInvoker.IsSynchronous; }
+        }
+
+        private System.String GetUserAgent()
+        {
+            return WebOperationContext.Current.IncomingRequest.UserAgent;
+        }
+
+        /// <summary>
+        /// Returns null for calls with no security context and for principals whose name is not a
+        /// non-zero number.
+        /// </summary>
+        private System.Nullable<System.Int64> GetUserId()
+        {
+            if (OperationContext.Current.ServiceSecurityContext == null)
+            {
+                return null;
+            }
+            else
+            {
+                OAuthPrincipal principal = OperationContext.Current.ServiceSecurityContext.AuthorizationContext.Properties["Principal"] as OAuthPrincipal;
+                /* L'unico elemento che identifica l'utente consumer all'interno dell'utenza, e' il suo id, memorizzato dentro come nome utente. */
+                System.Int64 id = 0;
+                // On a failed parse TryParse leaves the id at 0, which the check below treats as
+                // no user.
+                System.Int64.TryParse(principal.Identity.Name, out id);
+                if (!id.Equals(0))
+                {
+                    return id;
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+    }
+}

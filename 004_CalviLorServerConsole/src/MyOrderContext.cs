@@ -1,0 +1,101 @@
+  using System;
+  using System.Windows.Forms;
+  using CalviLor.ServerConsole.Server;
+
+  namespace CalviLor.ServerConsole
+  {
+    /// <summary>
+    /// Tray-only application context with no main form, so the message loop runs until ExitThread
+    /// is called.
+    /// </summary>
+    public class MyOrderContext : ApplicationContext
+    {
+      private NotifyIcon notifyIcon;
+      private NotifyIcon NotifyIcon { get { if (notifyIcon == null) { notifyIcon = new NotifyIcon(); } return notifyIcon; } }
+      private ContextMenu contextMenu;
+      private ContextMenu ContextMenu { get { if (contextMenu == null) { contextMenu = new ContextMenu(); } return contextMenu; } }
+      
+      public MyOrderContext()
+      {                        
+        // Registered before the server starts so that any exit path hides the icon and stops the
+        // server.
+        ThreadExit += new EventHandler(MyOrderContext_ThreadExit);        
+        InitializeNotifyIconContextMenu();
+        // The menu must be filled before it is attached, and the icon shown loading before the
+        // blocking server start.
+        NotifyIcon.ContextMenu = ContextMenu;        
+        SetupLoadingNotifyIcon();
+        // Runs synchronously on the UI thread, so the loading icon stays until the server reports
+        // success or failure.
+        Start();
+      }
+
+      protected void Start() 
+      {
+        bool serverStarted = ServerFacade.Start();
+        if (serverStarted) 
+        {
+          SetupLoadedNotifyIcon(); 
+        } else 
+        {
+          SetupErrorNotifyIcon();
+        }   
+      }
+      
+      protected void MyOrderContext_ThreadExit(object sender, EventArgs e)
+      {        
+        // Hiding the icon first keeps a stale icon from staying in the tray after the process
+        // ends.
+        NotifyIcon.Visible = false;
+        ServerFacade.Stop();                      
+      }
+
+      protected void exitMenuItem_Click(object sender, EventArgs e)
+      {        
+        // Raises ThreadExit, which stops the server and ends Application.Run.
+        ExitThread();
+      }
+
+      private void helpMenuItem_Click(object sender, EventArgs e) 
+      {
+        // Relative path, resolved against the current working directory rather than the executable
+        // folder.
+        System.Diagnostics.Process.Start(@"..\Help\index.html");
+      }
+
+      private void InitializeNotifyIconContextMenu()
+      {                           
+        var helpMenuItem = new MenuItem("Manuale utente");
+        var exitMenuItem = new MenuItem("Esci");
+        
+        exitMenuItem.Click += exitMenuItem_Click;
+        helpMenuItem.Click += helpMenuItem_Click;
+        
+        ContextMenu.MenuItems.Add(helpMenuItem);
+        ContextMenu.MenuItems.Add(exitMenuItem);
+      }
+
+      private void SetupLoadingNotifyIcon()
+      {
+        // Icon paths are relative too, so a different working directory makes these constructors
+        // throw.
+        NotifyIcon.Icon = new System.Drawing.Icon(@"Resources\status_warning.ico");
+        NotifyIcon.Text = "EasyPOS Web - Sto avviando";
+        NotifyIcon.Visible = true;
+      }
+
+      private void SetupLoadedNotifyIcon() 
+      {
+        NotifyIcon.Icon = new System.Drawing.Icon(@"Resources\status_loaded.ico");
+        NotifyIcon.Text = "EasyPos Web - Avviato";
+        NotifyIcon.Visible = true;
+      }
+
+      private void SetupErrorNotifyIcon() 
+      {
+        NotifyIcon.Icon = new System.Drawing.Icon(@"Resources\status_error.ico");
+        NotifyIcon.Text = "EasyPos Web - Errore durante l'avvio";
+        NotifyIcon.Visible = true;
+      }
+    }      
+  }

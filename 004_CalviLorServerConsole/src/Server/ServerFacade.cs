@@ -1,0 +1,31 @@
+  using CalviLor.ServerConfiguration;
+  using CalviLor.Server;
+
+  namespace CalviLor.ServerConsole.Server
+  {
+    public class ServerFacade
+    {
+      public static bool Start()
+      {
+        // Defaults used when a configured value is missing or does not parse.
+        ushort serverPort = 8080;
+        int sessionTimeout = 20000;
+        // The result of this read is discarded.
+        Configuration.ReadConfigurationProperty(ConfigurationProperty.SessionTimeout);
+        ushort parsedPort;
+        // A port outside 0 to 65535 or non-numeric text keeps the default 8080.
+        if (ushort.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.ServerPort), out parsedPort))
+          serverPort = parsedPort;
+        int parsedTimeout;
+        if (int.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.SessionTimeout), out parsedTimeout))
+          sessionTimeout = parsedTimeout;
+        // Returns false when the server fails to start, which shows the error icon.
+        return CalviLorApplication.Start(serverPort, sessionTimeout);
+      }
+
+      public static void Stop()
+      {
+        CalviLorApplication.Stop();
+      }      
+    }
+  }

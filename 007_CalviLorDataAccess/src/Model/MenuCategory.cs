@@ -1,0 +1,1411 @@
+using System;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Data;
+using System.Linq.Expressions;
+using System.ComponentModel;
+
+namespace CalviLor.DataAccess.Model
+{
+	/// <summary>
+	/// Entity for one row of this table. No column attribute gives a Name, so each property maps to
+	/// the column with its own name; renaming a property changes which column is read and written.
+	/// LINQ to SQL loads rows straight into the Storage fields, bypassing the setters, so loading
+	/// raises no events and marks nothing as edited.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.PIZ_tabCategorie")]
+	public class MenuCategory : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// One shared instance with no property name serves every PropertyChanging call. The
+		/// tracker only needs to know that the object is about to change, not which member, so
+		/// setters allocate nothing for this event. Listeners must not rely on PropertyName here.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+    		private int _idCategoria;
+		
+		private System.Nullable<int> _idCentroProduzione;
+
+		private System.Nullable<int> _Codice;
+
+		private string _nomeCategoria;
+
+		private string _descrizioneShort;
+
+		private System.Nullable<bool> _MaggiorazioneAsporto;
+
+		private System.Nullable<double> _importoMaggiorazione;
+
+		private System.Nullable<System.DateTime> _DataCreaz;
+
+		private System.Nullable<System.DateTime> _DataAgg;
+
+		private System.Nullable<int> _NumColore;
+
+		private System.Nullable<int> _Ordinamento;
+
+		private System.Nullable<int> _turnoConcorrente;
+
+		private System.Nullable<double> _prezzoMassimo;
+
+		private System.Nullable<bool> _visibilePDA;
+
+		private System.Nullable<int> _coloreSfondo;
+
+		private System.Nullable<int> _coloreTesto;
+
+		private string _descrizionePulsante;
+
+		private System.Nullable<int> _ordine;
+
+		private string _nomeCategoria_Lingua_1;
+
+		private string _nomeCategoria_Lingua_2;
+
+		private string _nomeCategoria_Lingua_3;
+
+		private string _nomeCategoria_Lingua_4;
+
+		private string _descrizioneShort_Lingua_1;
+
+		private string _descrizioneShort_Lingua_2;
+
+		private string _descrizioneShort_Lingua_3;
+
+		private string _descrizioneShort_Lingua_4;
+
+		private string _descrizionePulsante_Lingua_1;
+
+		private string _descrizionePulsante_Lingua_2;
+
+		private string _descrizionePulsante_Lingua_3;
+
+		private string _descrizionePulsante_Lingua_4;
+
+		private System.Nullable<int> _idSuperCategoria;
+
+		private System.Nullable<double> _PrezzoMassimo_Mezzo;
+
+		private System.Nullable<double> _PrezzoMassimo_Terzo;
+
+		private System.Nullable<double> _PrezzoMassimo_quarto;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato1;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato2;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato3;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato4;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato1_Mezzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato2_Mezzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato3_Mezzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato4_Mezzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato1_Terzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato2_Terzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato3_Terzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato4_Terzo;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato1_Quarto;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato2_Quarto;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato3_Quarto;
+
+		private System.Nullable<double> _PrezzoMassimoFormatoPersonalizzato4_Quarto;
+
+		private System.Nullable<int> _OrdineStampaDocumenti;
+
+		private System.Nullable<bool> _ConsegnatoCaffeAlTavolo;
+
+		private int _turno;
+
+		private string _FontName;
+
+		private System.Nullable<int> _FontSize;
+
+		private System.Nullable<bool> _FontBold;
+
+		private System.Nullable<bool> _FontItalic;
+
+		private System.Nullable<bool> _FontUnderline;
+
+		private bool _isCategoriaSistema;
+
+		private bool _isEscludiCalcoloScontoTotale;
+
+		private bool _isEscludiCalcoloMaggiorazioneTotale;
+
+		private bool _isVisualizzazioneElenco;
+
+		private System.Nullable<int> _idGruppoCategoria;
+		
+		/// <summary>
+		/// LINQ to SQL needs this parameterless constructor to create objects when reading rows. A
+		/// new object starts with every nullable member null, every string null and every plain
+		/// bool or int at its default.
+		/// </summary>
+		public MenuCategory()
+		{
+		}
+		
+		/// <summary>
+		/// Primary key, and not marked as generated by the database, so the caller has to assign it
+		/// before the row is inserted. LINQ to SQL identifies the tracked object by this value.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idCategoria", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		public int idCategoria
+		{
+			get
+			{
+				return this._idCategoria;
+			}
+			set
+			{
+				// Assigning the current value raises nothing and leaves the object unedited. For
+				// the nullable members, null equals null and differs from any value; strings
+				// compare by content, not by reference.
+				if ((this._idCategoria != value))
+				{
+					// PropertyChanging is raised while the field still holds the old value, so the
+					// change tracker can record the original state first. If this were moved after
+					// the assignment, the new value would be recorded as the original and the edit
+					// would not be saved. Every setter below keeps this same order.
+					this.SendPropertyChanging();
+					this._idCategoria = value;
+					this.SendPropertyChanged("idCategoria");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idCentroProduzione", DbType="Int")]
+		public System.Nullable<int> idCentroProduzione
+		{
+			get
+			{
+				return this._idCentroProduzione;
+			}
+			set
+			{
+				if ((this._idCentroProduzione != value))
+				{
+					this.SendPropertyChanging();
+					this._idCentroProduzione = value;
+					this.SendPropertyChanged("idCentroProduzione");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Codice", DbType="Int")]
+		public System.Nullable<int> Codice
+		{
+			get
+			{
+				return this._Codice;
+			}
+			set
+			{
+				if ((this._Codice != value))
+				{
+					this.SendPropertyChanging();
+					this._Codice = value;
+					this.SendPropertyChanged("Codice");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 50 characters the column
+		/// allows.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nomeCategoria", DbType="NVarChar(50)")]
+		public string nomeCategoria
+		{
+			get
+			{
+				return this._nomeCategoria;
+			}
+			set
+			{
+				if ((this._nomeCategoria != value))
+				{
+					this.SendPropertyChanging();
+					this._nomeCategoria = value;
+					this.SendPropertyChanged("nomeCategoria");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 6 characters the column
+		/// allows.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizioneShort", DbType="NVarChar(6)")]
+		public string descrizioneShort
+		{
+			get
+			{
+				return this._descrizioneShort;
+			}
+			set
+			{
+				if ((this._descrizioneShort != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizioneShort = value;
+					this.SendPropertyChanged("descrizioneShort");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaggiorazioneAsporto", DbType="Bit")]
+		public System.Nullable<bool> MaggiorazioneAsporto
+		{
+			get
+			{
+				return this._MaggiorazioneAsporto;
+			}
+			set
+			{
+				if ((this._MaggiorazioneAsporto != value))
+				{
+					this.SendPropertyChanging();
+					this._MaggiorazioneAsporto = value;
+					this.SendPropertyChanged("MaggiorazioneAsporto");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_importoMaggiorazione", DbType="Float")]
+		public System.Nullable<double> importoMaggiorazione
+		{
+			get
+			{
+				return this._importoMaggiorazione;
+			}
+			set
+			{
+				// A NaN never equals itself, so assigning NaN raises both events again every time,
+				// even when the field already holds NaN. The same holds for every double member of
+				// this class.
+				if ((this._importoMaggiorazione != value))
+				{
+					this.SendPropertyChanging();
+					this._importoMaggiorazione = value;
+					this.SendPropertyChanged("importoMaggiorazione");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// SQL datetime keeps less precision than DateTime. A value read back can differ slightly
+		/// from the one assigned, and assigning the unrounded value again then counts as a change.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataCreaz", DbType="DateTime")]
+		public System.Nullable<System.DateTime> DataCreaz
+		{
+			get
+			{
+				return this._DataCreaz;
+			}
+			set
+			{
+				if ((this._DataCreaz != value))
+				{
+					this.SendPropertyChanging();
+					this._DataCreaz = value;
+					this.SendPropertyChanged("DataCreaz");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same precision rule as DataCreaz.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataAgg", DbType="DateTime")]
+		public System.Nullable<System.DateTime> DataAgg
+		{
+			get
+			{
+				return this._DataAgg;
+			}
+			set
+			{
+				if ((this._DataAgg != value))
+				{
+					this.SendPropertyChanging();
+					this._DataAgg = value;
+					this.SendPropertyChanged("DataAgg");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NumColore", DbType="Int")]
+		public System.Nullable<int> NumColore
+		{
+			get
+			{
+				return this._NumColore;
+			}
+			set
+			{
+				if ((this._NumColore != value))
+				{
+					this.SendPropertyChanging();
+					this._NumColore = value;
+					this.SendPropertyChanged("NumColore");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Ordinamento", DbType="Int")]
+		public System.Nullable<int> Ordinamento
+		{
+			get
+			{
+				return this._Ordinamento;
+			}
+			set
+			{
+				if ((this._Ordinamento != value))
+				{
+					this.SendPropertyChanging();
+					this._Ordinamento = value;
+					this.SendPropertyChanged("Ordinamento");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_turnoConcorrente", DbType="Int")]
+		public System.Nullable<int> turnoConcorrente
+		{
+			get
+			{
+				return this._turnoConcorrente;
+			}
+			set
+			{
+				if ((this._turnoConcorrente != value))
+				{
+					this.SendPropertyChanging();
+					this._turnoConcorrente = value;
+					this.SendPropertyChanged("turnoConcorrente");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_prezzoMassimo", DbType="Float")]
+		public System.Nullable<double> prezzoMassimo
+		{
+			get
+			{
+				return this._prezzoMassimo;
+			}
+			set
+			{
+				if ((this._prezzoMassimo != value))
+				{
+					this.SendPropertyChanging();
+					this._prezzoMassimo = value;
+					this.SendPropertyChanged("prezzoMassimo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_visibilePDA", DbType="Bit")]
+		public System.Nullable<bool> visibilePDA
+		{
+			get
+			{
+				return this._visibilePDA;
+			}
+			set
+			{
+				if ((this._visibilePDA != value))
+				{
+					this.SendPropertyChanging();
+					this._visibilePDA = value;
+					this.SendPropertyChanged("visibilePDA");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_coloreSfondo", DbType="Int")]
+		public System.Nullable<int> coloreSfondo
+		{
+			get
+			{
+				return this._coloreSfondo;
+			}
+			set
+			{
+				if ((this._coloreSfondo != value))
+				{
+					this.SendPropertyChanging();
+					this._coloreSfondo = value;
+					this.SendPropertyChanged("coloreSfondo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_coloreTesto", DbType="Int")]
+		public System.Nullable<int> coloreTesto
+		{
+			get
+			{
+				return this._coloreTesto;
+			}
+			set
+			{
+				if ((this._coloreTesto != value))
+				{
+					this.SendPropertyChanging();
+					this._coloreTesto = value;
+					this.SendPropertyChanged("coloreTesto");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 38 characters the column
+		/// allows.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizionePulsante", DbType="NVarChar(38)")]
+		public string descrizionePulsante
+		{
+			get
+			{
+				return this._descrizionePulsante;
+			}
+			set
+			{
+				if ((this._descrizionePulsante != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizionePulsante = value;
+					this.SendPropertyChanged("descrizionePulsante");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ordine", DbType="Int")]
+		public System.Nullable<int> ordine
+		{
+			get
+			{
+				return this._ordine;
+			}
+			set
+			{
+				if ((this._ordine != value))
+				{
+					this.SendPropertyChanging();
+					this._ordine = value;
+					this.SendPropertyChanged("ordine");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 50 characters the column
+		/// allows; the same applies to the other three languages.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nomeCategoria_Lingua_1", DbType="NVarChar(50)")]
+		public string nomeCategoria_Lingua_1
+		{
+			get
+			{
+				return this._nomeCategoria_Lingua_1;
+			}
+			set
+			{
+				if ((this._nomeCategoria_Lingua_1 != value))
+				{
+					this.SendPropertyChanging();
+					this._nomeCategoria_Lingua_1 = value;
+					this.SendPropertyChanged("nomeCategoria_Lingua_1");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nomeCategoria_Lingua_2", DbType="NVarChar(50)")]
+		public string nomeCategoria_Lingua_2
+		{
+			get
+			{
+				return this._nomeCategoria_Lingua_2;
+			}
+			set
+			{
+				if ((this._nomeCategoria_Lingua_2 != value))
+				{
+					this.SendPropertyChanging();
+					this._nomeCategoria_Lingua_2 = value;
+					this.SendPropertyChanged("nomeCategoria_Lingua_2");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nomeCategoria_Lingua_3", DbType="NVarChar(50)")]
+		public string nomeCategoria_Lingua_3
+		{
+			get
+			{
+				return this._nomeCategoria_Lingua_3;
+			}
+			set
+			{
+				if ((this._nomeCategoria_Lingua_3 != value))
+				{
+					this.SendPropertyChanging();
+					this._nomeCategoria_Lingua_3 = value;
+					this.SendPropertyChanged("nomeCategoria_Lingua_3");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nomeCategoria_Lingua_4", DbType="NVarChar(50)")]
+		public string nomeCategoria_Lingua_4
+		{
+			get
+			{
+				return this._nomeCategoria_Lingua_4;
+			}
+			set
+			{
+				if ((this._nomeCategoria_Lingua_4 != value))
+				{
+					this.SendPropertyChanging();
+					this._nomeCategoria_Lingua_4 = value;
+					this.SendPropertyChanged("nomeCategoria_Lingua_4");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 6 characters the column
+		/// allows; the same applies to the other three languages.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizioneShort_Lingua_1", DbType="NVarChar(6)")]
+		public string descrizioneShort_Lingua_1
+		{
+			get
+			{
+				return this._descrizioneShort_Lingua_1;
+			}
+			set
+			{
+				if ((this._descrizioneShort_Lingua_1 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizioneShort_Lingua_1 = value;
+					this.SendPropertyChanged("descrizioneShort_Lingua_1");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizioneShort_Lingua_2", DbType="NVarChar(6)")]
+		public string descrizioneShort_Lingua_2
+		{
+			get
+			{
+				return this._descrizioneShort_Lingua_2;
+			}
+			set
+			{
+				if ((this._descrizioneShort_Lingua_2 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizioneShort_Lingua_2 = value;
+					this.SendPropertyChanged("descrizioneShort_Lingua_2");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizioneShort_Lingua_3", DbType="NVarChar(6)")]
+		public string descrizioneShort_Lingua_3
+		{
+			get
+			{
+				return this._descrizioneShort_Lingua_3;
+			}
+			set
+			{
+				if ((this._descrizioneShort_Lingua_3 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizioneShort_Lingua_3 = value;
+					this.SendPropertyChanged("descrizioneShort_Lingua_3");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizioneShort_Lingua_4", DbType="NVarChar(6)")]
+		public string descrizioneShort_Lingua_4
+		{
+			get
+			{
+				return this._descrizioneShort_Lingua_4;
+			}
+			set
+			{
+				if ((this._descrizioneShort_Lingua_4 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizioneShort_Lingua_4 = value;
+					this.SendPropertyChanged("descrizioneShort_Lingua_4");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 38 characters the column
+		/// allows; the same applies to the other three languages.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizionePulsante_Lingua_1", DbType="NVarChar(38)")]
+		public string descrizionePulsante_Lingua_1
+		{
+			get
+			{
+				return this._descrizionePulsante_Lingua_1;
+			}
+			set
+			{
+				if ((this._descrizionePulsante_Lingua_1 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizionePulsante_Lingua_1 = value;
+					this.SendPropertyChanged("descrizionePulsante_Lingua_1");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizionePulsante_Lingua_2", DbType="NVarChar(38)")]
+		public string descrizionePulsante_Lingua_2
+		{
+			get
+			{
+				return this._descrizionePulsante_Lingua_2;
+			}
+			set
+			{
+				if ((this._descrizionePulsante_Lingua_2 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizionePulsante_Lingua_2 = value;
+					this.SendPropertyChanged("descrizionePulsante_Lingua_2");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizionePulsante_Lingua_3", DbType="NVarChar(38)")]
+		public string descrizionePulsante_Lingua_3
+		{
+			get
+			{
+				return this._descrizionePulsante_Lingua_3;
+			}
+			set
+			{
+				if ((this._descrizionePulsante_Lingua_3 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizionePulsante_Lingua_3 = value;
+					this.SendPropertyChanged("descrizionePulsante_Lingua_3");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descrizionePulsante_Lingua_4", DbType="NVarChar(38)")]
+		public string descrizionePulsante_Lingua_4
+		{
+			get
+			{
+				return this._descrizionePulsante_Lingua_4;
+			}
+			set
+			{
+				if ((this._descrizionePulsante_Lingua_4 != value))
+				{
+					this.SendPropertyChanging();
+					this._descrizionePulsante_Lingua_4 = value;
+					this.SendPropertyChanged("descrizionePulsante_Lingua_4");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idSuperCategoria", DbType="Int")]
+		public System.Nullable<int> idSuperCategoria
+		{
+			get
+			{
+				return this._idSuperCategoria;
+			}
+			set
+			{
+				if ((this._idSuperCategoria != value))
+				{
+					this.SendPropertyChanging();
+					this._idSuperCategoria = value;
+					this.SendPropertyChanged("idSuperCategoria");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Each of these Float columns is independent. Nothing here ties a portion-size limit to
+		/// prezzoMassimo or to the others, and null is stored as NULL.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimo_Mezzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimo_Mezzo
+		{
+			get
+			{
+				return this._PrezzoMassimo_Mezzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimo_Mezzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimo_Mezzo = value;
+					this.SendPropertyChanged("PrezzoMassimo_Mezzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimo_Terzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimo_Terzo
+		{
+			get
+			{
+				return this._PrezzoMassimo_Terzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimo_Terzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimo_Terzo = value;
+					this.SendPropertyChanged("PrezzoMassimo_Terzo");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Spelled with a lower-case q, unlike the _Quarto members below. Since the column name
+		/// comes from the property name, the database column must match this spelling.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimo_quarto", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimo_quarto
+		{
+			get
+			{
+				return this._PrezzoMassimo_quarto;
+			}
+			set
+			{
+				if ((this._PrezzoMassimo_quarto != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimo_quarto = value;
+					this.SendPropertyChanged("PrezzoMassimo_quarto");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Numbered 1 to 4, with matching _Mezzo, _Terzo and _Quarto members further down. Code
+		/// that chooses one by number has to name each property, since there is no indexed form.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato1", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato1
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato1;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato1 != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato1 = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato1");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato2", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato2
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato2;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato2 != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato2 = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato2");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato3", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato3
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato3;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato3 != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato3 = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato3");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato4", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato4
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato4;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato4 != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato4 = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato4");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato1_Mezzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato1_Mezzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato1_Mezzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato1_Mezzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato1_Mezzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato1_Mezzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato2_Mezzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato2_Mezzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato2_Mezzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato2_Mezzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato2_Mezzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato2_Mezzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato3_Mezzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato3_Mezzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato3_Mezzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato3_Mezzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato3_Mezzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato3_Mezzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato4_Mezzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato4_Mezzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato4_Mezzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato4_Mezzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato4_Mezzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato4_Mezzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato1_Terzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato1_Terzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato1_Terzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato1_Terzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato1_Terzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato1_Terzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato2_Terzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato2_Terzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato2_Terzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato2_Terzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato2_Terzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato2_Terzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato3_Terzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato3_Terzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato3_Terzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato3_Terzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato3_Terzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato3_Terzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato4_Terzo", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato4_Terzo
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato4_Terzo;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato4_Terzo != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato4_Terzo = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato4_Terzo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato1_Quarto", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato1_Quarto
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato1_Quarto;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato1_Quarto != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato1_Quarto = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato1_Quarto");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato2_Quarto", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato2_Quarto
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato2_Quarto;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato2_Quarto != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato2_Quarto = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato2_Quarto");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato3_Quarto", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato3_Quarto
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato3_Quarto;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato3_Quarto != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato3_Quarto = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato3_Quarto");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrezzoMassimoFormatoPersonalizzato4_Quarto", DbType="Float")]
+		public System.Nullable<double> PrezzoMassimoFormatoPersonalizzato4_Quarto
+		{
+			get
+			{
+				return this._PrezzoMassimoFormatoPersonalizzato4_Quarto;
+			}
+			set
+			{
+				if ((this._PrezzoMassimoFormatoPersonalizzato4_Quarto != value))
+				{
+					this.SendPropertyChanging();
+					this._PrezzoMassimoFormatoPersonalizzato4_Quarto = value;
+					this.SendPropertyChanged("PrezzoMassimoFormatoPersonalizzato4_Quarto");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrdineStampaDocumenti", DbType="Int")]
+		public System.Nullable<int> OrdineStampaDocumenti
+		{
+			get
+			{
+				return this._OrdineStampaDocumenti;
+			}
+			set
+			{
+				if ((this._OrdineStampaDocumenti != value))
+				{
+					this.SendPropertyChanging();
+					this._OrdineStampaDocumenti = value;
+					this.SendPropertyChanged("OrdineStampaDocumenti");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ConsegnatoCaffeAlTavolo", DbType="Bit")]
+		public System.Nullable<bool> ConsegnatoCaffeAlTavolo
+		{
+			get
+			{
+				return this._ConsegnatoCaffeAlTavolo;
+			}
+			set
+			{
+				if ((this._ConsegnatoCaffeAlTavolo != value))
+				{
+					this.SendPropertyChanging();
+					this._ConsegnatoCaffeAlTavolo = value;
+					this.SendPropertyChanged("ConsegnatoCaffeAlTavolo");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Int NOT NULL on a plain int, so a new object that never sets this is inserted with 0.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_turno", DbType="Int NOT NULL")]
+		public int turno
+		{
+			get
+			{
+				return this._turno;
+			}
+			set
+			{
+				if ((this._turno != value))
+				{
+					this.SendPropertyChanging();
+					this._turno = value;
+					this.SendPropertyChanged("turno");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The setter does not check length. Values should stay within the 255 characters the
+		/// column allows.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FontName", DbType="nvarchar(255)")]
+		public string FontName
+		{
+			get
+			{
+				return this._FontName;
+			}
+			set
+			{
+				if ((this._FontName != value))
+				{
+					this.SendPropertyChanging();
+					this._FontName = value;
+					this.SendPropertyChanged("FontName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FontSize", DbType="int")]
+		public System.Nullable<int> FontSize
+		{
+			get
+			{
+				return this._FontSize;
+			}
+			set
+			{
+				if ((this._FontSize != value))
+				{
+					this.SendPropertyChanging();
+					this._FontSize = value;
+					this.SendPropertyChanged("FontSize");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FontBold", DbType="bit")]
+		public System.Nullable<bool> FontBold
+		{
+			get
+			{
+				return this._FontBold;
+			}
+			set
+			{
+				if ((this._FontBold != value))
+				{
+					this.SendPropertyChanging();
+					this._FontBold = value;
+					this.SendPropertyChanged("FontBold");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FontItalic", DbType="bit")]
+		public System.Nullable<bool> FontItalic
+		{
+			get
+			{
+				return this._FontItalic;
+			}
+			set
+			{
+				if ((this._FontItalic != value))
+				{
+					this.SendPropertyChanging();
+					this._FontItalic = value;
+					this.SendPropertyChanged("FontItalic");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FontUnderline", DbType="bit")]
+		public System.Nullable<bool> FontUnderline
+		{
+			get
+			{
+				return this._FontUnderline;
+			}
+			set
+			{
+				if ((this._FontUnderline != value))
+				{
+					this.SendPropertyChanging();
+					this._FontUnderline = value;
+					this.SendPropertyChanged("FontUnderline");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Plain bool on a bit column whose mapping has no NOT NULL. A NULL in the database cannot
+		/// be loaded into this member, and a new object that never sets it is saved with false.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isCategoriaSistema", DbType="bit")]
+		public bool isCategoriaSistema
+		{
+			get
+			{
+				return this._isCategoriaSistema;
+			}
+			set
+			{
+				if ((this._isCategoriaSistema != value))
+				{
+					this.SendPropertyChanging();
+					this._isCategoriaSistema = value;
+					this.SendPropertyChanged("isCategoriaSistema");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same rule as isCategoriaSistema: plain bool, so a NULL cannot be loaded, and false is
+		/// saved unless set.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isEscludiCalcoloScontoTotale", DbType="bit")]
+		public bool isEscludiCalcoloScontoTotale
+		{
+			get
+			{
+				return this._isEscludiCalcoloScontoTotale;
+			}
+			set
+			{
+				if ((this._isEscludiCalcoloScontoTotale != value))
+				{
+					this.SendPropertyChanging();
+					this._isEscludiCalcoloScontoTotale = value;
+					this.SendPropertyChanged("isEscludiCalcoloScontoTotale");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same rule as isCategoriaSistema: plain bool, so a NULL cannot be loaded, and false is
+		/// saved unless set.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isEscludiCalcoloMaggiorazioneTotale", DbType="bit")]
+		public bool isEscludiCalcoloMaggiorazioneTotale
+		{
+			get
+			{
+				return this._isEscludiCalcoloMaggiorazioneTotale;
+			}
+			set
+			{
+				if ((this._isEscludiCalcoloMaggiorazioneTotale != value))
+				{
+					this.SendPropertyChanging();
+					this._isEscludiCalcoloMaggiorazioneTotale = value;
+					this.SendPropertyChanged("isEscludiCalcoloMaggiorazioneTotale");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same rule as isCategoriaSistema: plain bool, so a NULL cannot be loaded, and false is
+		/// saved unless set.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isVisualizzazioneElenco", DbType="bit")]
+		public bool isVisualizzazioneElenco
+		{
+			get
+			{
+				return this._isVisualizzazioneElenco;
+			}
+			set
+			{
+				if ((this._isVisualizzazioneElenco != value))
+				{
+					this.SendPropertyChanging();
+					this._isVisualizzazioneElenco = value;
+					this.SendPropertyChanged("isVisualizzazioneElenco");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idGruppoCategoria", DbType="int")]
+		public System.Nullable<int> idGruppoCategoria
+		{
+			get
+			{
+				return this._idGruppoCategoria;
+			}
+			set
+			{
+				if ((this._idGruppoCategoria != value))
+				{
+					this.SendPropertyChanging();
+					this._idGruppoCategoria = value;
+					this.SendPropertyChanged("idGruppoCategoria");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// LINQ to SQL subscribes here when the object is tracked by a DataContext, and relies on
+		/// it to learn of edits.
+		/// </summary>
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		/// <summary>
+		/// Runs before every field write. An override that stops raising the event leaves the
+		/// tracker unaware of later edits.
+		/// </summary>
+		protected virtual void SendPropertyChanging()
+		{
+			// With no subscribers, the setter still stores the value; it simply isn't reported to
+			// anyone.
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		/// <summary>
+		/// A new argument object is built per call because each carries the name of the member that
+		/// changed. The names passed by the setters must match the property names exactly, or bound
+		/// controls won't refresh.
+		/// </summary>
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using CalviLor.DataAccess.User;
+using CalviLor.DataAccess.Utils;
+using System.Runtime.Serialization;
+
+namespace CalviLor.DTO.User {
+  [DataContract]
+  public class Permission {
+
+    /// <summary>
+    /// Public fields, not properties, but they still serialize through DataMember.
+    /// </summary>
+    [DataMember]
+    public long OperationCode;
+
+    [DataMember]
+    public bool Permitted;
+  }
+}
