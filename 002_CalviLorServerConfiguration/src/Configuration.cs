@@ -38,9 +38,9 @@ namespace CalviLor.ServerConfiguration
                 // Nothing is copied when the program has no config file yet.
                 if (File.Exists(sSourceFilePath))
                 {
-                    // LastIndexOf gives -1 when there is no backslash, so the position becomes 0
+                    // LastIndexOf gives -1 when there is no separator, so the position becomes 0
                     // and "_" is prefixed to the whole path.
-                    int iPosition = sSourceFilePath.LastIndexOf("\\") + 1;
+                    int iPosition = sSourceFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                     string sDestinationFilePath = sSourceFilePath.Insert(iPosition, "_");
                     // Overwrites any earlier backup, so the copy always reflects the current
                     // config file.
@@ -73,13 +73,13 @@ namespace CalviLor.ServerConfiguration
                     // The backup name puts "_" before the file name in the same folder, e.g.
                     // "C:\App\Server.exe.config" becomes "C:\App\_Server.exe.config"; this must
                     // match the name CreateBackupFile writes.
-                    int iPosition = sConfigurationFilePath1.LastIndexOf("\\") + 1;
+                    int iPosition = sConfigurationFilePath1.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                     sConfigurationFilePath1 = sConfigurationFilePath1.Insert(iPosition, "_");
                     oConfigFile = ConfigurationManager.OpenMappedExeConfiguration(
                         new ExeConfigurationFileMap { ExeConfigFilename = sConfigurationFilePath1 }, 
                         ConfigurationUserLevel.None);
                     // Without a backup on disk, the program's own config file is read instead.
-                    if (string.IsNullOrEmpty(oConfigFile.FilePath) || !oConfigFile.HasFile)
+                    if (string.IsNullOrEmpty(oConfigFile.FilePath) || !File.Exists(oConfigFile.FilePath))
                     {
                         oConfigFile = ConfigurationManager.OpenExeConfiguration(configurationFilePath);
                     }

@@ -22,6 +22,8 @@ namespace CalviLor.ServerConfiguration
         [StringValue("StartTimeout")]
         StartTimeout,
         [StringValue("DefaultDocument")]
-        DefaultDocument
+        DefaultDocument,
+        [StringValue("BroardcastUdpPort")]
+        BroardcastUdpPort
     }    
 }

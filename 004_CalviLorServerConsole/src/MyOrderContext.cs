@@ -59,8 +59,12 @@
       private void helpMenuItem_Click(object sender, EventArgs e) 
       {
         // Relative path, resolved against the current working directory rather than the executable
-        // folder.
-        System.Diagnostics.Process.Start(@"..\Help\index.html");
+        // folder. Mono cannot shell-open a document on Unix, so there the desktop's opener is
+        // called by name.
+        if (Environment.OSVersion.Platform == PlatformID.Unix)
+          System.Diagnostics.Process.Start("xdg-open", System.IO.Path.GetFullPath(System.IO.Path.Combine("..", "Help", "index.html")));
+        else
+          System.Diagnostics.Process.Start(@"..\Help\index.html");
       }
 
       private void InitializeNotifyIconContextMenu()

@@ -30,7 +30,7 @@ namespace CalviLor.Server
             bool result = false;
             try
                 {
-                string physicalPath = Configuration.ReadConfigurationProperty(ConfigurationProperty.PhysicalPath);
+                string physicalPath = Configuration.ReadConfigurationProperty(ConfigurationProperty.InstallationPath);
                 string defaultDocument = Configuration.ReadConfigurationProperty(ConfigurationProperty.DefaultDocument);
 
                 if (string.IsNullOrEmpty(physicalPath))

@@ -58,8 +58,8 @@ namespace CalviLor.SetupCustomActions
 
                 string serverFile = Path.Combine(installationPath, "Launcher", "CalviLor.ServerConsole.exe");
                 
-                Configuration.WriteConfigurationProperty(serverFile, ConfigurationProperty.BasePath, Path.Combine(installationPath, "Web"));
-                Configuration.WriteConfigurationProperty(serverFile, ConfigurationProperty.HttpPort, "8080");
+                Configuration.WriteConfigurationProperty(serverFile, ConfigurationProperty.InstallationPath, Path.Combine(installationPath, "Web"));
+                Configuration.WriteConfigurationProperty(serverFile, ConfigurationProperty.Port, "8080");
                 Configuration.WriteConfigurationProperty(serverFile, ConfigurationProperty.BroardcastUdpPort, "20000");
 
                 CleanTemporaryResources(installationPath);

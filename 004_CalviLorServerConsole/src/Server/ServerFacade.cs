@@ -11,13 +11,13 @@
         ushort serverPort = 8080;
         int sessionTimeout = 20000;
         // The result of this read is discarded.
-        Configuration.ReadConfigurationProperty(ConfigurationProperty.SessionTimeout);
+        Configuration.ReadConfigurationProperty(ConfigurationProperty.StartTimeout);
         ushort parsedPort;
         // A port outside 0 to 65535 or non-numeric text keeps the default 8080.
-        if (ushort.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.ServerPort), out parsedPort))
+        if (ushort.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.Port), out parsedPort))
           serverPort = parsedPort;
         int parsedTimeout;
-        if (int.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.SessionTimeout), out parsedTimeout))
+        if (int.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.StartTimeout), out parsedTimeout))
           sessionTimeout = parsedTimeout;
         // Returns false when the server fails to start, which shows the error icon.
         return CalviLorApplication.Start(serverPort, sessionTimeout);
