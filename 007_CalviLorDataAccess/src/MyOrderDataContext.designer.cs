@@ -7,6 +7,320 @@ namespace CalviLor.DataAccess
 	using System.Data;
 	using System.Linq.Expressions;
 	using System;
+	using System.Reflection;
+
+	/// <summary>
+	/// The LINQ to SQL context of the database: the tables the DALs query and the stored procedures
+	/// and functions they call (all in dbo). SP parameters are sent by name, so the procedures must
+	/// use the parameter names below.
+	/// </summary>
+	public partial class ModelDataContext : System.Data.Linq.DataContext
+	{
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+
+		public ModelDataContext(string connection) : 
+				base(connection, mappingSource)
+		{
+		}
+
+		public System.Data.Linq.Table<Model.Address> Addresses
+		{
+			get
+			{
+				return this.GetTable<Model.Address>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Captcha> Captchas
+		{
+			get
+			{
+				return this.GetTable<Model.Captcha>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Delivery> Deliveries
+		{
+			get
+			{
+				return this.GetTable<Model.Delivery>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Piz_tabPony> Piz_tabPony
+		{
+			get
+			{
+				return this.GetTable<Model.Piz_tabPony>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Room> Rooms
+		{
+			get
+			{
+				return this.GetTable<Model.Room>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Table> Tables
+		{
+			get
+			{
+				return this.GetTable<Model.Table>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.TableStatusColor> TableStatusColors
+		{
+			get
+			{
+				return this.GetTable<Model.TableStatusColor>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.TableBooking> TableBookings
+		{
+			get
+			{
+				return this.GetTable<Model.TableBooking>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.PIZ_tabTestateStampaMenu> PIZ_tabTestateStampaMenu
+		{
+			get
+			{
+				return this.GetTable<Model.PIZ_tabTestateStampaMenu>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.PIZ_tabDettaglioStampaMenu> PIZ_tabDettaglioStampaMenu
+		{
+			get
+			{
+				return this.GetTable<Model.PIZ_tabDettaglioStampaMenu>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.RegolaValidazioneMenu> RegolaValidazioneMenus
+		{
+			get
+			{
+				return this.GetTable<Model.RegolaValidazioneMenu>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.MenuCategory> MenuCategories
+		{
+			get
+			{
+				return this.GetTable<Model.MenuCategory>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.MenuDish> MenuDishes
+		{
+			get
+			{
+				return this.GetTable<Model.MenuDish>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.MenuVariation> MenuVariations
+		{
+			get
+			{
+				return this.GetTable<Model.MenuVariation>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.MenuVariationCategory> MenuVariationCategories
+		{
+			get
+			{
+				return this.GetTable<Model.MenuVariationCategory>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.MenuVariationCategoryBinding> MenuVariationCategoryBindings
+		{
+			get
+			{
+				return this.GetTable<Model.MenuVariationCategoryBinding>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Setting> Settings
+		{
+			get
+			{
+				return this.GetTable<Model.Setting>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.User> Users
+		{
+			get
+			{
+				return this.GetTable<Model.User>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.UserPermission> Authorization
+		{
+			get
+			{
+				return this.GetTable<Model.UserPermission>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.UserOperation> UserOperation
+		{
+			get
+			{
+				return this.GetTable<Model.UserOperation>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.Message> Messages
+		{
+			get
+			{
+				return this.GetTable<Model.Message>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.OrderItem> OrderItems
+		{
+			get
+			{
+				return this.GetTable<Model.OrderItem>();
+			}
+		}
+
+		public System.Data.Linq.Table<Model.TemporaryOrderItem> TemporaryOrderItems
+		{
+			get
+			{
+				return this.GetTable<Model.TemporaryOrderItem>();
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetNewId")]
+		public int GetNewId([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(128)")] string schemaName, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(128)")] string tableName, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(128)")] string columnName, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Bit")] System.Nullable<bool> increment, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] ref System.Nullable<int> newId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), schemaName, tableName, columnName, increment, newId);
+			newId = ((System.Nullable<int>)(result.GetParameterValue(4)));
+			return ((int)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.CalculateDeliveryFee")]
+		public int CalculateDeliveryFee([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> gestione_speseSpedizione, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(MAX)")] string datiComanda, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(10)")] string separatore1, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(10)")] string separatore2, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Float")] ref System.Nullable<double> speseSpedizione)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), gestione_speseSpedizione, datiComanda, separatore1, separatore2, speseSpedizione);
+			speseSpedizione = ((System.Nullable<double>)(result.GetParameterValue(4)));
+			return ((int)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.InsertDeliveryFee")]
+		public int InsertDeliveryFee([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> tipoComanda, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> tipoConsegna, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idComanda, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> numeroComanda, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Float")] System.Nullable<double> ammontareSpeseSpedizione, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idClienteAsporto, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(255)")] string nominativoClienteAsporto, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="DateTime")] System.Nullable<System.DateTime> oraConsegna, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(255)")] string indirizzoAsporto, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string telefonoAsporto, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(255)")] string noteAsporto, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idSala, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idTavolo, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idListino, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idUtente)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), tipoComanda, tipoConsegna, idComanda, numeroComanda, ammontareSpeseSpedizione, idClienteAsporto, nominativoClienteAsporto, oraConsegna, indirizzoAsporto, telefonoAsporto, noteAsporto, idSala, idTavolo, idListino, idUtente);
+			return ((int)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.CustomerGet")]
+		public ISingleResult<Model.CustomerGetResult> CustomerGet([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idUtente)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), idUtente);
+			return ((ISingleResult<Model.CustomerGetResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.CustomerInsert")]
+		public ISingleResult<Model.CustomerInsertResult> CustomerInsert([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(80)")] string ragioneSociale, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(150)")] string indirizzo, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string cap, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string paese, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(4)")] string provincia, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string stato, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idZona, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string telefono, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string telefono2, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(255)")] string email, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idPagamento, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idListino)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), ragioneSociale, indirizzo, cap, paese, provincia, stato, idZona, telefono, telefono2, email, idPagamento, idListino);
+			return ((ISingleResult<Model.CustomerInsertResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.InsertCustomerUserBinding")]
+		public ISingleResult<Model.InsertCustomerUserBindingResult> InsertCustomerUserBinding([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idCliente, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idUtente)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), idCliente, idUtente);
+			return ((ISingleResult<Model.InsertCustomerUserBindingResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetUsers")]
+		public ISingleResult<Model.GetUsersResult> GetUsers()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<Model.GetUsersResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetUsersByIsWebFlag")]
+		public ISingleResult<Model.GetUsersByIsWebFlagResult> GetUsersByIsWebFlag([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Bit")] System.Nullable<bool> isWeb)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), isWeb);
+			return ((ISingleResult<Model.GetUsersByIsWebFlagResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetUserByUsernamePassword")]
+		public ISingleResult<Model.GetUserByUsernamePasswordResult> GetUserByUsernamePassword([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string username, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string password)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), username, password);
+			return ((ISingleResult<Model.GetUserByUsernamePasswordResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetNonWebUserByUsernamePassword")]
+		public ISingleResult<Model.GetNonWebUserByUsernamePasswordResult> GetNonWebUserByUsernamePassword([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string username, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string password)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), username, password);
+			return ((ISingleResult<Model.GetNonWebUserByUsernamePasswordResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetUserByToken")]
+		public ISingleResult<Model.GetUserByTokenResult> GetUserByToken([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(255)")] string token)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), token);
+			return ((ISingleResult<Model.GetUserByTokenResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetUser")]
+		public ISingleResult<Model.GetUserResult> GetUser([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string username)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), username);
+			return ((ISingleResult<Model.GetUserResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetUsername")]
+		public ISingleResult<Model.GetUsernameResult> GetUsername([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idUtente)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), idUtente);
+			return ((ISingleResult<Model.GetUsernameResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.UserInsert")]
+		public ISingleResult<Model.UserInsertResult> UserInsert([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string username, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string password, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idGruppo, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Bit")] System.Nullable<bool> isWeb)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), username, password, idGruppo, isWeb);
+			return ((ISingleResult<Model.UserInsertResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.UserUpdate")]
+		public ISingleResult<Model.UserUpdateResult> UserUpdate([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idUtente, [global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(50)")] string password)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), idUtente, password);
+			return ((ISingleResult<Model.UserUpdateResult>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetIdSalaFromZona", IsComposable=true)]
+		[return: global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")]
+		public System.Nullable<int> GetIdSalaFromZona([global::System.Data.Linq.Mapping.ParameterAttribute(DbType="Int")] System.Nullable<int> idZona)
+		{
+			return ((System.Nullable<int>)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), idZona).ReturnValue));
+		}
+	}
 
 	namespace Model
 	{

@@ -23,3 +23,4 @@ namespace CalviLor.DTO {
     public T Message { get; set; }
   }
 }
+namespace CalviLor.DataAccess.Utils { } // named by the DTO files' using lines; it holds no type

@@ -209,14 +209,14 @@ namespace CalviLor.Service {
             // refresh only once the change has been committed.
             using (TransactionScope scope = new TransactionScope()) {
                 using (Environment.IEnvironmentDal environmentDal = new Environment.EnvironmentDal()) {
-                    // A booked table goes back to free, and a recalled table goes back to
-                    // deployed. A table in any other status, or with no status, keeps it, and only
+                    // A booked table goes back to free, and a booked and busy table goes back to
+                    // busy. A table in any other status, or with no status, keeps it, and only
                     // the booking is removed.
                     var tableStatus = (Environment.TableStatusType?)environmentDal.GetTableStatus(tableId);
                     if (Environment.TableStatusType.Booked.Equals(tableStatus)) {
                         environmentDal.UpdateTableStatus(tableId, (int)Environment.TableStatusType.Free);
-                    } else if (Environment.TableStatusType.Recall.Equals(tableStatus)) {
-                        environmentDal.UpdateTableStatus(tableId, (int)Environment.TableStatusType.Deployed);
+                    } else if (Environment.TableStatusType.BookedAndBusy.Equals(tableStatus)) {
+                        environmentDal.UpdateTableStatus(tableId, (int)Environment.TableStatusType.Busy);
                     }
                     environmentDal.DeleteBooking(bookingId);
                 }

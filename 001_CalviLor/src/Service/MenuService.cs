@@ -222,7 +222,7 @@ namespace CalviLor.Service
             // it before returning.
             using (ISettingDal dal = new SettingDal())
             {
-                var isDishTurnForced = dal.Get(SettingKey.ForceTurnsForDishes);
+                var isDishTurnForced = dal.Get(SettingKey.IsDishTurnForced);
                 // A missing setting row counts as off rather than failing the menu request.
                 if (isDishTurnForced == null)
                 {

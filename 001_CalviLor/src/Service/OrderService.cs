@@ -355,10 +355,10 @@ namespace CalviLor.Service
                     switch (tableStatus)
                     {
                         case CalviLor.DataAccess.Environment.TableStatusType.Free:
-                            newTableStatus = DataAccess.Environment.TableStatusType.Ordered;
+                            newTableStatus = DataAccess.Environment.TableStatusType.Busy;
                             break;
-                        case CalviLor.DataAccess.Environment.TableStatusType.FreeAndHasPending:
-                            newTableStatus = DataAccess.Environment.TableStatusType.OrderedAndHasPending;
+                        case CalviLor.DataAccess.Environment.TableStatusType.Booked:
+                            newTableStatus = DataAccess.Environment.TableStatusType.BookedAndBusy;
                             break;
                     }
 
@@ -374,7 +374,7 @@ namespace CalviLor.Service
                     if (documentType == DocumentType.NonFiscale || documentType == DocumentType.Fiscale)
                     {
                         messageId = messageDal.Insert(
-                            DataAccess.Message.MessageType.OrderCreation,
+                            DataAccess.Message.MessageType.PrintOrder,
                             orderId,
                             order.RoomId,
                             order.TableId,
@@ -385,7 +385,7 @@ namespace CalviLor.Service
                     }
                     else
                     {
-                        DataAccess.Message.DocumentType rtDocumentType = DataAccess.Message.DocumentType.FinalaAlCliente;
+                        DataAccess.Message.DocumentType rtDocumentType = DataAccess.Message.DocumentType.FinalResume;
 
                         if (documentType == DocumentType.Allegato)
                         {
@@ -564,11 +564,11 @@ namespace CalviLor.Service
 
                         switch (tableStatus)
                         {
-                            case CalviLor.DataAccess.Environment.TableStatusType.Ordered:
+                            case CalviLor.DataAccess.Environment.TableStatusType.Busy:
                                 newTableStatus = DataAccess.Environment.TableStatusType.Free;
                                 break;
-                            case CalviLor.DataAccess.Environment.TableStatusType.OrderedAndHasPending:
-                                newTableStatus = DataAccess.Environment.TableStatusType.FreeAndHasPending;
+                            case CalviLor.DataAccess.Environment.TableStatusType.BookedAndBusy:
+                                newTableStatus = DataAccess.Environment.TableStatusType.Booked;
                                 break;
                         }
 
@@ -579,7 +579,7 @@ namespace CalviLor.Service
                     {
 
                         var deletionTicket = new DeletionTicket();
-                            deletionTicket.Value = messageDal.Insert(MsgType.OrderDeletion,
+                            deletionTicket.Value = messageDal.Insert(MsgType.DeleteOrder,
                             orderId,
                             orderInfo.Item1,
                             orderInfo.Item2,

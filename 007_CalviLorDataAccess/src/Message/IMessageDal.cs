@@ -18,12 +18,14 @@ namespace CalviLor.DataAccess.Message
     }
 
     /// <summary>
-    /// Leading zeros are plain decimal in C#, so 004 is 4 and the values 2 and 3 have no name.
+    /// Leading zeros are plain decimal in C#, so 004 is 4.
     /// </summary>
     public enum DocumentType
     {
         Resume = 000,
         FinalResume =001,
+        CopiaAnnullo = 002,
+        Ritiro = 003,
         Billing = 004,
     }
 

@@ -61,11 +61,11 @@ namespace CalviLor.DataAccess.Model
         }
         
         /// <summary>
-        /// Identity column. The database assigns the value on insert, and AutoSync.Always reads it
-        /// back after every insert and update, so a value set here before insert is not the one
+        /// Identity column and key. The database assigns the value on insert, and AutoSync.OnInsert
+        /// reads it back after the insert, so a value set here before insert is not the one
         /// stored.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
         public int id
         {
             get
