@@ -57,7 +57,7 @@ namespace CalviLor.Service {
                     });
 				});
 				return new ServiceResponse<EnvironmentDTO>() {
-					Status = ServiceResponseStatus.success, 
+					Status = ServiceResponseStatus.Ok, 
                     Message = new EnvironmentDTO() {
                         Rooms = rooms, 
                         TableStatusColors = tableStatusColors
@@ -70,12 +70,12 @@ namespace CalviLor.Service {
 			using (var environmentDal = new Environment.EnvironmentDal()) {
 				var tablesStatus = environmentDal.GetTablesStatus(roomId);
 				return new ServiceResponse<Dictionary<int, TableStatus>>() {
-					Status = ServiceResponseStatus.success,
+					Status = ServiceResponseStatus.Ok,
 					Message = tablesStatus.ToDictionary((tableStatus) => {
 						return (int)tableStatus.Key;
 					}, (tableStatus) => {
                         return new TableStatus() {
-                            Status = (tableStatus.Value.Item1 == null) ? null : (Environment.TableStatusType?)((int)tableStatus.Value.Item1),
+                            Status = (tableStatus.Value.Item1 == null) ? null : (DTO.Environment.TableStatusType?)((int)tableStatus.Value.Item1),
                             IsLocked = tableStatus.Value.Item2, 
                             HasPreorder = tableStatus.Value.Item3
                         };
@@ -89,12 +89,12 @@ namespace CalviLor.Service {
 				var tablesStatus = environmentDal.GetRealTablesStatus(roomId);
 				
 				return new ServiceResponse<Dictionary<int, TableStatus>>() {
-					Status = ServiceResponseStatus.success,
+					Status = ServiceResponseStatus.Ok,
 					Message = tablesStatus.ToDictionary((tableStatus) => {
 						return (int)tableStatus.Id;
 					}, (tableStatus) => {
 						return new TableStatus() {
-							Status = (tableStatus.Status == null) ? null : (Environment.TableStatusType?)((int)tableStatus.Status),							  
+							Status = (tableStatus.Status == null) ? null : (DTO.Environment.TableStatusType?)((int)tableStatus.Status),							  
                             IsLocked = tableStatus.IsLocked,
 							HasPreorder = tableStatus.HasPreorder
 						};
@@ -110,7 +110,7 @@ namespace CalviLor.Service {
                 // An unknown name is reported as an error response rather than an exception.
                 if (table == null) {
                     return new ServiceResponse<EnvironmentDTO>() {
-                        Status = ServiceResponseStatus.error,
+                        Status = ServiceResponseStatus.Error,
                         Error = "table.notfound",
                     };
                 } else {
@@ -121,7 +121,7 @@ namespace CalviLor.Service {
                     tables.Add(new Table() { Id = (int)table.idTavolo, PriceId = (int)table.idListino});
                     rooms.Add(new Room() { Id = (int)table.idSala, Tables = tables });
                     return new ServiceResponse<EnvironmentDTO>() {
-                        Status = ServiceResponseStatus.success,
+                        Status = ServiceResponseStatus.Ok,
                         Message = new EnvironmentDTO() {Rooms = rooms, TableStatusColors = null}
                     };
                 }
@@ -135,7 +135,7 @@ namespace CalviLor.Service {
 				// released.
 				NetworkHelper.BroadcastUdpData(BroadcastMessageType.NotifyTableStatusUpdate);
 				return new ServiceResponse<bool>() {
-					Status = ServiceResponseStatus.success,
+					Status = ServiceResponseStatus.Ok,
 					Message = true
 				};
 			}
@@ -148,7 +148,7 @@ namespace CalviLor.Service {
 				environmentDal.UpdateTableLock(tableId, true);
 				NetworkHelper.BroadcastUdpData(BroadcastMessageType.NotifyTableStatusUpdate);
 				return new ServiceResponse<bool>() {
-					Status = ServiceResponseStatus.success,
+					Status = ServiceResponseStatus.Ok,
 					Message = true
 				};
 			}
@@ -159,7 +159,7 @@ namespace CalviLor.Service {
 				var table = environmentDal.GetTable(tableId);
 				if (table == null) {
 					return new ServiceResponse<int>() {
-						Status = ServiceResponseStatus.error,
+						Status = ServiceResponseStatus.Error,
 						Error = "table.notfound"
 					};
 				}
@@ -167,12 +167,12 @@ namespace CalviLor.Service {
 				// table without its own price list is reported as an error.
 				if (table.idListino == null) {
 					return new ServiceResponse<int>() {
-						Status = ServiceResponseStatus.error,
+						Status = ServiceResponseStatus.Error,
 						Error = "table.pricelistnotfound"
 					};
 				}
 				return new ServiceResponse<int>() {
-					Status = ServiceResponseStatus.success,
+					Status = ServiceResponseStatus.Ok,
 					Message = (int)table.idListino
 				};
 			}
@@ -192,7 +192,7 @@ namespace CalviLor.Service {
                 }
 				
 				return new ServiceResponse<Booking>() {
-					Status = (booking == null) ? ServiceResponseStatus.error : ServiceResponseStatus.success,
+					Status = (booking == null) ? ServiceResponseStatus.Error : ServiceResponseStatus.Ok,
 					Error = (booking == null) ? "booking.notfound" : null,
 					Message = (booking == null) ? null : new Booking() { 
 						BookingId = (int)booking.idPrenotazione,
@@ -225,7 +225,7 @@ namespace CalviLor.Service {
             NetworkHelper.BroadcastUdpData(BroadcastMessageType.NotifyTableStatusUpdate);
             
             return new ServiceResponse<bool>() {
-					Status = ServiceResponseStatus.success,
+					Status = ServiceResponseStatus.Ok,
 					Message = true
 				};
 		}
@@ -235,7 +235,7 @@ namespace CalviLor.Service {
         /// </summary>
         public ServiceResponse<Guid> GetNewOrderSessionId(int tableId) {
             return new ServiceResponse<Guid>() {
-                Status = ServiceResponseStatus.success,
+                Status = ServiceResponseStatus.Ok,
                 Error = null,
                 Message = Guid.NewGuid()
             };

@@ -17,7 +17,7 @@ namespace CalviLor.Service {
 			var result = ((Geocode.IGeocodeDal)new Geocode.GeocodeDal()).GetLocation(ConfigurationManager.AppSettings["bing.maps.applicationId"], latitude, longitude);
 			
 			return new ServiceResponse<string>() {
-				Status = (result == null) ? ServiceResponseStatus.error : ServiceResponseStatus.success,
+				Status = (result == null) ? ServiceResponseStatus.Error : ServiceResponseStatus.Ok,
 				Error = (result == null) ? "geolocation.error" : null,
 				Message = (result == null) ? null : result.DisplayName
 			};

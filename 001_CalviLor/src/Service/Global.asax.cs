@@ -3,7 +3,6 @@ using System;
 using log4net;
 
 
-using CalviLor.Util.Exceptions;
 using CalviLor.Util.Configuration;
 
 

@@ -1,7 +1,6 @@
 namespace CalviLor.Service {
 	using CalviLor.DTO.I18N;
 	using CalviLor.Service.Error;
-	using CalviLor.Service.Types;
 	using System.ServiceModel.Activation;
 	using Dto = CalviLor.DTO;
 	using System.Collections.Generic;

@@ -17,6 +17,6 @@ namespace CalviLor.Service
         [OperationContract]
         [WebInvoke(Method = "GET", UriTemplate = "user/permissions", ResponseFormat = WebMessageFormat.Json)]
         [LoggableOperation(Message = "Getting logged user permissions")]
-        ServiceResponse<List<User.Permission>> GetCurrentUserPermissions();
+        ServiceResponse<List<DTO.User.Permission>> GetCurrentUserPermissions();
 	}
 }

@@ -56,7 +56,7 @@ namespace CalviLor.Service
                 // empty output lists, not nulls.
                 return new ServiceResponse<Menu>
                 {
-                    Status = ServiceResponseStatus.Success,
+                    Status = ServiceResponseStatus.Ok,
                     Message = new Menu
                     {
                         MenusOfTheDay = menusOfTheDay.Select(menuOfTheDay => new MenuOfTheDay
@@ -191,7 +191,7 @@ namespace CalviLor.Service
                                 Vat = variation.AliquotaIva ?? 0,
                                 Code = variation.Codice,
                                 Position = variation.ordine,
-                                Type = (variation.AttivaAggiunta ?? false) && (variation.AttivaDiminuzione ?? false) ? VariationType.Both : variation.AttivaAggiunta ?? false ? VariationType.Addition : VariationType.Reduction,
+                                Type = (variation.AttivaAggiunta ?? false) && (variation.AttivaDiminuzione ?? false) ? VariationType.AdditionAndReduction : variation.AttivaAggiunta ?? false ? VariationType.Addition : VariationType.Reduction,
                                 AdditionPrefix = variation.DescrizioneAggiunta,
                                 ReductionPrefix = variation.DescrizioneDiminuzione,
                                 Prices = new Dictionary<long, VariationPrice>

@@ -16,7 +16,7 @@ namespace CalviLor.Service
             {
                 return new ServiceResponse<string>
                 {
-                    Status=ServiceResponseStatus.Success,
+                    Status=ServiceResponseStatus.Ok,
                     Message=messageDal.GetContent(messageId)
                 };
             }
@@ -28,7 +28,7 @@ namespace CalviLor.Service
             {
                 return new ServiceResponse<bool>
                 {
-                    Status = ServiceResponseStatus.Success,
+                    Status = ServiceResponseStatus.Ok,
                     Message = !messageDal.Exist(messageId)
                 };
             }
@@ -40,7 +40,7 @@ namespace CalviLor.Service
             {
                 return new ServiceResponse<bool>
                 {
-                    Status = ServiceResponseStatus.Success,
+                    Status = ServiceResponseStatus.Ok,
                     Message =messageDal.IsRead(messageId)
                 };
             }

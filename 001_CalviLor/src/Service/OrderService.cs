@@ -304,7 +304,7 @@ namespace CalviLor.Service
 
                     var orderItemsPiatti = new List<DataAccess.Model.OrderItem>();
 
-                    if (documentType != DocumentType.NonFiscale && documentType != DocumentType.Fiscale)
+                    if (documentType != DocumentType.Order && documentType != DocumentType.FullOrder)
                     {
                         for(int i=0; i<orderItems.Count; i++){
                                 
@@ -371,7 +371,7 @@ namespace CalviLor.Service
 
                 using (var messageDal = new DataAccess.Message.MessageDal())
                 {
-                    if (documentType == DocumentType.NonFiscale || documentType == DocumentType.Fiscale)
+                    if (documentType == DocumentType.Order || documentType == DocumentType.FullOrder)
                     {
                         messageId = messageDal.Insert(
                             DataAccess.Message.MessageType.PrintOrder,
@@ -380,7 +380,7 @@ namespace CalviLor.Service
                             order.TableId,
                            order.Items.Count == 0 ? null : order.Items.Last().UserId,
                             string.Empty,
-                            documentType == DocumentType.Fiscale
+                            documentType == DocumentType.FullOrder
                         );
                     }
                     else
@@ -521,7 +521,7 @@ namespace CalviLor.Service
                         var pony = deliveryDal.GetDefaultPony();
                         deliveryDal.Insert(orderId, (int)deliveryInsertionRequest.DeliveryType, deliveryInsertionRequest.Order.Customer.CustomerId, deliveryInsertionRequest.Order.Customer.FullName, (DateTime)order.DeliveryDate, zoneId, pony);
 
-                        if (deliveryInsertionRequest.DeliveryType == DeliveryType.ToHome)
+                        if (deliveryInsertionRequest.DeliveryType == DeliveryType.HomeDelivery)
                         {
                             if (order.DeliveryFee != null && order.DeliveryFee > 0)
                             {

@@ -16,7 +16,6 @@ using CalviLor.Service.Error;
 using CalviLor.Util.Password;
 using CalviLor.Util.Configuration;
 using CalviLor.Service.TemplateEngine;
-using CalviLor.DataAccess.User.Exception;
 
 namespace CalviLor.Service
 {

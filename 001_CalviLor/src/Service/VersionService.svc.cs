@@ -4,7 +4,6 @@ using System;
 using System.Reflection;
 using System.Diagnostics;
 using CalviLor.DTO;
-using CalviLor.DataAccess.Version;
 using System.Collections.Generic;
 using CalviLor.Service.Error;
 using CalviLor.Util.Configuration;

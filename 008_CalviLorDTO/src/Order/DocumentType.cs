@@ -7,6 +7,6 @@ namespace CalviLor.DTO.Order {
     /// Explicit values keep the numbers stable if entries are reordered; the text wrapper sends
     /// names instead.
     /// </summary>
-    Order = 0, FullOrder = 1, Resume = 2, FinalResume = 3, Billing = 4
+    Order = 0, FullOrder = 1, Resume = 2, FinalResume = 3, Billing = 4, Allegato = 5, CopiaRitiro = 6
   }
 }

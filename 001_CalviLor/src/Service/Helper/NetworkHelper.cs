@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Sockets;
 using CalviLor.Util.Configuration;
 using CalviLor.Util.Enumeration;
-using CalviLor.Service.Enum;
 
 namespace CalviLor.Service.Helper
 {
