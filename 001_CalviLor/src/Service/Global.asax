@@ -1,0 +1,1 @@
+<%@ Application Inherits="CalviLor.Service.Global" Language="C#" %>
