@@ -68,6 +68,9 @@ namespace CalviLor.Service {
             OAuthContext.TokenManager = new InMemoryTokenManager();
             OAuthContext.NonceStore = new InMemoryNonceStore();
             OAuthContext.Initialize();
+            // The signed service calls need the web root, and WCF gives them no HttpContext to
+            // compute it from, so the first request computes it here.
+            Uri webRootUrl = Constants.WebRootUrl;
         }
 
         protected void Session_Start (Object sender, EventArgs e)

@@ -15,7 +15,8 @@ namespace CalviLor.Service
     /// attributes on a service class, so the host gets the class's own ones (such as
     /// ErrorHandledOperation) here; and it neither gives an unsecured call a security property
     /// (its ServiceSecurityContext getter then throws) nor runs the configured
-    /// ServiceAuthorizationManager, so AuthorizationCheck does both before each call.
+    /// ServiceAuthorizationManager, so AuthorizationCheck does both before each call. A refused
+    /// call is failed by the operation's invoker, where the service's error handlers see it.
     /// </summary>
     public class ServiceHostFactory : System.ServiceModel.Activation.ServiceHostFactory
     {
@@ -49,6 +50,10 @@ namespace CalviLor.Service
                     foreach (EndpointDispatcher endpointDispatcher in channelDispatcher.Endpoints)
                     {
                         endpointDispatcher.DispatchRuntime.MessageInspectors.Add(this);
+                        foreach (DispatchOperation operation in endpointDispatcher.DispatchRuntime.Operations)
+                        {
+                            operation.Invoker = new RefusingInvoker(operation.Invoker);
+                        }
                     }
                 }
             }
@@ -68,13 +73,62 @@ namespace CalviLor.Service
                 ServiceAuthorizationManager manager = operationContext.EndpointDispatcher.DispatchRuntime.ServiceAuthorizationManager;
                 if (manager != null && !manager.CheckAccess(operationContext, ref request))
                 {
-                    throw new SecurityAccessDeniedException("Access is denied.");
+                    request.Properties[AccessDenied] = true;
                 }
                 return null;
             }
 
             public void BeforeSendReply(ref Message reply, object correlationState)
             {
+            }
+        }
+
+        private const string AccessDenied = "CalviLor.AccessDenied";
+
+        private class RefusingInvoker : IOperationInvoker
+        {
+            private readonly IOperationInvoker originalInvoker;
+
+            public RefusingInvoker(IOperationInvoker originalInvoker)
+            {
+                this.originalInvoker = originalInvoker;
+            }
+
+            public bool IsSynchronous
+            {
+                get { return this.originalInvoker.IsSynchronous; }
+            }
+
+            public object[] AllocateInputs()
+            {
+                return this.originalInvoker.AllocateInputs();
+            }
+
+            public object Invoke(object instance, object[] inputs, out object[] outputs)
+            {
+                Refuse();
+                return this.originalInvoker.Invoke(instance, inputs, out outputs);
+            }
+
+            public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
+            {
+                Refuse();
+                return this.originalInvoker.InvokeBegin(instance, inputs, callback, state);
+            }
+
+            public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
+            {
+                return this.originalInvoker.InvokeEnd(instance, out outputs, result);
+            }
+
+            private static void Refuse()
+            {
+                if (OperationContext.Current.IncomingMessageProperties.ContainsKey(AccessDenied))
+                {
+                    // Mono's dispatcher hands only an invocation's wrapped exceptions to the error
+                    // handlers, as it gets them from the reflected call.
+                    throw new System.Reflection.TargetInvocationException(new SecurityAccessDeniedException("Access is denied."));
+                }
             }
         }
     }
