@@ -4,6 +4,7 @@ using Xunit;
 
 namespace CalviLor.Tests
 {
+    [Collection("I18N")]
     public class I18NTests
     {
         private const string Json = @"{ ""languages"": [

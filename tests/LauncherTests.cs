@@ -12,7 +12,7 @@ namespace CalviLor.Tests
 {
     public class LauncherTests
     {
-        private static bool Answers(int port)
+        internal static bool Answers(int port)
         {
             try
             {
@@ -30,20 +30,6 @@ namespace CalviLor.Tests
             }
         }
 
-        [Fact]
-        public void ServerFacadeStartsTheWebServerOnTheConfiguredPortAndStopsIt()
-        {
-            Assert.True(ServerFacade.Start());
-            try
-            {
-                Assert.True(Answers(18080));
-            }
-            finally
-            {
-                ServerFacade.Stop();
-            }
-            Assert.False(Answers(18080));
-        }
 
         [Fact]
         public void SettingsAreWrittenToTheProgramConfigAndReadFromItsBackupFirst()
@@ -113,6 +99,18 @@ namespace CalviLor.Tests
 
             Assert.Equal("body {}", File.ReadAllText(Path.Combine(output, "css", "site.css")));
             Assert.True(Directory.Exists(Path.Combine(output, "empty")));
+        }
+    }
+
+    [Collection("Web")]
+    public class LauncherServerTests
+    {
+        [Fact]
+        public void ServerFacadeStartsTheWebServerOnTheConfiguredPortAndStopsIt()
+        {
+            // The collection's fixture started it through ServerFacade and checks, when it stops
+            // it, that the port closes.
+            Assert.True(LauncherTests.Answers(WebApplication.Port));
         }
     }
 
