@@ -45,8 +45,24 @@ namespace CalviLor.Tests
         public static readonly string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["CalviLor.DataAccess.Properties.Settings.ConnectionString"].ConnectionString;
         private readonly Process sqlServer;
 
+        private readonly FileStream runLock = new FileStream(Path.Combine(Path.GetTempPath(), "calvilor-tests.lock"),
+            FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+
         public WebApplication()
         {
+            // Runs on one machine share the ports, so they take turns.
+            for (int attempt = 0; ; attempt++)
+            {
+                try
+                {
+                    runLock.Lock(0, 1);
+                    break;
+                }
+                catch (IOException) when (attempt < 1200)
+                {
+                    Thread.Sleep(500);
+                }
+            }
             string database = Path.Combine(Temporary.Folder(), "calvilor.db");
             sqlServer = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 14330 \"{1}\" \"{2}\"",
                 Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "net48", "SqlServer.exe"), database,
@@ -56,6 +72,7 @@ namespace CalviLor.Tests
             {
                 if (!sqlServer.HasExited)
                     sqlServer.Kill();
+                runLock.Dispose();
                 throw new InvalidOperationException("The database or the web server did not start");
             }
         }
@@ -65,6 +82,7 @@ namespace CalviLor.Tests
             ServerFacade.Stop();
             sqlServer.Kill();
             sqlServer.WaitForExit();
+            runLock.Dispose();
             if (LauncherTests.Answers(Port))
                 throw new InvalidOperationException("The web server still answers after ServerFacade.Stop");
         }
