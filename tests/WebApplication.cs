@@ -44,6 +44,7 @@ namespace CalviLor.Tests
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
         public static readonly string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["CalviLor.DataAccess.Properties.Settings.ConnectionString"].ConnectionString;
         private readonly Process sqlServer;
+        private readonly Process geocodeService;
 
         private readonly FileStream runLock = new FileStream(Path.Combine(Path.GetTempPath(), "calvilor-tests.lock"),
             FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
@@ -67,11 +68,14 @@ namespace CalviLor.Tests
             sqlServer = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 14330 \"{1}\" \"{2}\"",
                 Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "net48", "SqlServer.exe"), database,
                 Path.Combine(Root, "007_CalviLorDataAccess", "Database", "CalviLor.sql"))) { UseShellExecute = false });
+            geocodeService = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 18090",
+                Path.Combine(Root, "stubs", "GeocodeService", "bin", "Debug", "net48", "GeocodeService.exe"))) { UseShellExecute = false });
             WaitForPort(14330);
             if (sqlServer.HasExited || !ServerFacade.Start())
             {
                 if (!sqlServer.HasExited)
                     sqlServer.Kill();
+                geocodeService.Kill();
                 runLock.Dispose();
                 throw new InvalidOperationException("The database or the web server did not start");
             }
@@ -82,6 +86,8 @@ namespace CalviLor.Tests
             ServerFacade.Stop();
             sqlServer.Kill();
             sqlServer.WaitForExit();
+            geocodeService.Kill();
+            geocodeService.WaitForExit();
             runLock.Dispose();
             if (LauncherTests.Answers(Port))
                 throw new InvalidOperationException("The web server still answers after ServerFacade.Stop");
