@@ -23,7 +23,7 @@ namespace CalviLor.Service
                 if (customer != null)
                 {
                     using (IEnvironmentDal environmentDal = new EnvironmentDal()) {
-                        roomId = environmentDal.GetRoomIdBy(customer.IdCLiente);
+                        roomId = customer.idZona.HasValue ? environmentDal.GetRoomIdBy(customer.idZona.Value) : null;
                     }
                 }
                 var response = new ServiceResponse<Customer>

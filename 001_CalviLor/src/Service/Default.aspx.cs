@@ -9,7 +9,7 @@ namespace CalviLor.Service
     {
         protected void Page_Load(object sender, EventArgs e) {
 		// Redirect ends the response here, so any code placed after it would not run.
-		Response.Redirect("./Client/Easypos.aspx");
+		Response.Redirect("./Client/EasyPos.aspx");
 	}
     }
 }

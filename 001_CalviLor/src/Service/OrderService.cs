@@ -101,7 +101,7 @@ namespace CalviLor.Service
         {
             using (var userDal = new DataAccess.User.UserDal())
             {
-                var user = userDal.GetUser(token);
+                var user = userDal.GetUserByToken(token);
 
                 if (user == null)
                 {

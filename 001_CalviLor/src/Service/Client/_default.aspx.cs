@@ -6,7 +6,7 @@ namespace CalviLor.Service.Client
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            Response.Redirect("./Easypos.aspx");
+            Response.Redirect("./EasyPos.aspx");
         }
     }
 }

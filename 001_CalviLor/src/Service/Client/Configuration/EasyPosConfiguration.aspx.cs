@@ -241,7 +241,7 @@ namespace CalviLor.Service.Client.Configuration
             // carico il valore predefinito globale valore del flag sulla possibilità da parte del cliente della ricerca pietanze nell'intero menù
             bool searchInAllCategories = deserializedJsonStandard.searchForDishesInAllCategories;
             // carico il valore di configurazione per la possibilità da parte del cliente della ricerca pietanze nell'intero menù
-            chkShowGlobalDishSearchButton_Standard0.Checked = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, "default", searchInAllCategories.ToString()));
+            chkShowGlobalDishSearchButton_Standard0.Checked = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, searchInAllCategories.ToString()));
 
 
 

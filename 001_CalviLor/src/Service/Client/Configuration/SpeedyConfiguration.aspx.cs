@@ -148,7 +148,7 @@ namespace CalviLor.Service.Client.Configuration
       bool showImagesInCategoriesList_StandardDefaultValue = htmlDefaultPageParams.showImagesInCategoryList;
       chkShowImagesInCategoriesList_Standard.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_CATEGORIE_VISUALIZZA_IMMAGINI, "default", showImagesInCategoriesList_StandardDefaultValue.ToString()));
 
-      bool showImagesInDishesGrid_StandardDefaultValue = htmlDefaultPageParams.showImagesInDishList;
+      bool showImagesInDishesGrid_StandardDefaultValue = htmlDefaultPageParams.showImagesInDishGrid;
       chkShowImagesInDishesGrid_Standard.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_VISUALIZZA_IMMAGINI, "default", showImagesInDishesGrid_StandardDefaultValue.ToString()));
 
 
@@ -180,7 +180,7 @@ namespace CalviLor.Service.Client.Configuration
       bool showImagesInCategoriesList_MobileDefaultValue = html_iPhone_DefaultPageParams.showImagesInCategoryList;
       chkShowImagesInCategoriesList_Mobile.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_CATEGORIE_VISUALIZZA_IMMAGINI, "default_iphone", showImagesInCategoriesList_MobileDefaultValue.ToString()));
 
-      bool showImagesInDishesGrid_MobileDefaultValue = html_iPhone_DefaultPageParams.showImagesInDishList;
+      bool showImagesInDishesGrid_MobileDefaultValue = html_iPhone_DefaultPageParams.showImagesInDishGrid;
       chkShowImagesInDishesGrid_Mobile.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_VISUALIZZA_IMMAGINI, "default_iphone", showImagesInDishesGrid_MobileDefaultValue.ToString()));
     }
 

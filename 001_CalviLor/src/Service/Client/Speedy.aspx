@@ -1,0 +1,16 @@
+<%@ Page Language="C#" Inherits="CalviLor.Service.Client.Speedy" %>
+<!DOCTYPE html>
+<html>
+<head>
+  <meta charset="utf-8" />
+  <meta name="viewport" content="width=device-width" />
+  <title>Speedy</title>
+  <link rel="stylesheet" href="../Css.axd?resourceType=css" />
+  <script src="../Configuration.axd"></script>
+  <script src="../OAuthScript.axd"></script>
+  <script src="../JavaScript.axd?resourceType=javascript&amp;source=app.js"></script>
+</head>
+<body>
+  <img src="../Logo.axd?client=Speedy" alt="Speedy" />
+</body>
+</html>

@@ -1,0 +1,6 @@
+<%@ Page Language="C#" Inherits="CalviLor.Service.Client._default" %>
+<!DOCTYPE html>
+<html>
+<head><title>EasyPos</title></head>
+<body><form id="form1" runat="server"></form></body>
+</html>
