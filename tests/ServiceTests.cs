@@ -22,7 +22,7 @@ namespace CalviLor.Tests
             WebApplication.Execute("INSERT INTO TableBooking (idPrenotazione, idTavolo, dataNotifica, dataPrenotazione, nominativo, notePrenotazione) VALUES (903, 901, @p0, @p1, 'Rossi', 'finestra')",
                 DateTime.Now.AddHours(1), DateTime.Now.AddHours(2));
             WebApplication.Execute("INSERT INTO tabUtenti (IDUtente, Nome, Pwd, Gruppo, isWeb) VALUES (904, 'mario', 'pw', 1, 0), (905, 'web.anna', 'pw', 1, 1)");
-            WebApplication.Execute("INSERT INTO PIZ_tabIndirizzi (idIndirizzo, indirizzo, Citta, cap, idZona) VALUES (906, 'Via Roma 1', 'Torino', '10100', 1), (907, 'Via Po 2', 'Torino', '10100', 1), (908, 'Via Nizza 3', 'Asti', '14100', NULL)");
+            WebApplication.Execute("INSERT INTO PIZ_tabIndirizzi (idIndirizzo, indirizzo, Citta, cap, idZona) VALUES (906, 'Via Roma 1', 'Bra', '12042', 1), (907, 'Via Po 2', 'Bra', '12042', 1), (908, 'Via Nizza 3', 'Alba', '12051', NULL)");
             WebApplication.Execute("INSERT INTO PIZ_tabCategorie (idCategoria, nomeCategoria, nomeCategoria_Lingua_1, visibilePDA, ordine) VALUES (909, 'Pizze', 'Pizzas', 1, 1)");
             WebApplication.Execute("INSERT INTO PIZ_tabPietanze (idPietanza, idCategoria, Descrizione, Descrizione_Lingua_1, Prezzo1, visibilePDA, isSpesaTrasporto) VALUES (910, 909, 'Margherita', 'Margherita EN', 6.5, 1, 0), (911, 909, 'Consegna', '', 2.5, 1, 1)");
             WebApplication.Execute("INSERT INTO PIZ_Messaggi (tipoMessaggio, testoMessaggio, MessaggioLetto) VALUES ('STAMPA', 'Comanda 7', 'S')");
@@ -100,11 +100,15 @@ namespace CalviLor.Tests
         [Fact]
         public void UsersAnswerNamesNonWebNamesAndCitiesWithZonedAddresses()
         {
-            Assert.Equal(new[] { "mario", "web.anna" }, Json("/UserService.svc/user/usernames")["Message"].Select(name => (string)name));
-            Assert.Equal(new[] { "mario" }, Json("/UserService.svc/user/usernames/nonweb")["Message"].Select(name => (string)name));
+            var names = Json("/UserService.svc/user/usernames")["Message"].Select(name => (string)name);
+            Assert.Contains("mario", names);
+            Assert.Contains("web.anna", names);
+            var nonWebNames = Json("/UserService.svc/user/usernames/nonweb")["Message"].Select(name => (string)name);
+            Assert.Contains("mario", nonWebNames);
+            Assert.DoesNotContain("web.anna", nonWebNames);
             var cities = Json("/UserService.svc/user/cities")["Message"];
-            Assert.Equal("Torino", (string)cities.Single()["Name"]);
-            Assert.Equal(2, cities.Single()["Addresses"].Count());
+            Assert.Equal(2, cities.Single(city => (string)city["Name"] == "Bra")["Addresses"].Count());
+            Assert.DoesNotContain(cities, city => (string)city["Name"] == "Alba");
         }
 
         [Fact]

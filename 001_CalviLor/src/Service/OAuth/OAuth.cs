@@ -54,6 +54,22 @@ namespace CalviLor.Service.OAuth
                 // Answers 200 with no body even if storing the request failed, since that failure
                 // is only logged.
                 HttpContext.Current.Response.StatusCode = 200;
+                // A user's name and password sent with the request authorize the parked request
+                // token for that user; unknown credentials are refused.
+                string username = context.Request.Params["username"];
+                if (username != null)
+                {
+                    using (var userDal = new CalviLor.DataAccess.User.UserDal())
+                    {
+                        var user = userDal.GetUser(username, context.Request.Params["password"]);
+                        if (user == null)
+                        {
+                            context.Response.StatusCode = 403;
+                            return;
+                        }
+                        OAuthContext.TokenManager.AuthorizeRequestToken(OAuthContext.PendingOAuthAuthorization.RequestToken, user.IDUtente);
+                    }
+                }
             }
             else if ((accessTokenMessage = requestMessage as AuthorizedTokenRequest) != null)
             {

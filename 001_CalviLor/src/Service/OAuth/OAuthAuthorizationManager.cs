@@ -25,7 +25,7 @@ namespace CalviLor.Service.OAuth
             ServiceProvider serviceProvider = Constants.CreateServiceProvider();
             try
             {
-                AccessProtectedResourceRequest auth = serviceProvider.ReadProtectedResourceAuthorization(httpDetails, request.Properties.Via);
+                AccessProtectedResourceRequest auth = serviceProvider.ReadProtectedResourceAuthorization(httpDetails, request.Headers.To);
                 if (auth == null)
                 {
                     return true;
