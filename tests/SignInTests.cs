@@ -26,13 +26,13 @@ namespace CalviLor.Tests
             WebApplication.Execute("INSERT INTO [Authorization] (IDGruppo, CodiceOperazione, Abilita) VALUES (7, 951, 1), (7, 952, 0)");
         }
 
-        private static string Encode(string value)
+        internal static string Encode(string value)
         {
             return Uri.EscapeDataString(value);
         }
 
         /// <summary>A GET signed with HMAC-SHA1 (RFC 5849), returned as path and query.</summary>
-        private static string Signed(string path, string token = null, string tokenSecret = "", string nonce = null, string secret = ConsumerSecret)
+        internal static string Signed(string path, string token = null, string tokenSecret = "", string nonce = null, string secret = ConsumerSecret, string method = "GET")
         {
             var parameters = new SortedDictionary<string, string>(StringComparer.Ordinal)
             {
@@ -47,7 +47,7 @@ namespace CalviLor.Tests
                 foreach (string pair in parts[1].Split('&'))
                     parameters.Add(Uri.UnescapeDataString(pair.Split('=')[0]), Uri.UnescapeDataString(pair.Split('=')[1]));
             string normalized = string.Join("&", parameters.Select(p => Encode(p.Key) + "=" + Encode(p.Value)));
-            string baseString = "GET&" + Encode("http://127.0.0.1:" + WebApplication.Port + parts[0]) + "&" + Encode(normalized);
+            string baseString = method + "&" + Encode("http://127.0.0.1:" + WebApplication.Port + parts[0]) + "&" + Encode(normalized);
             using (var hmac = new HMACSHA1(Encoding.ASCII.GetBytes(Encode(secret) + "&" + Encode(tokenSecret))))
                 return parts[0] + "?" + normalized + "&oauth_signature=" + Encode(Convert.ToBase64String(hmac.ComputeHash(Encoding.ASCII.GetBytes(baseString))));
         }
@@ -61,7 +61,7 @@ namespace CalviLor.Tests
         }
 
         /// <summary>Request token, user authorization, access token: the access token and its secret.</summary>
-        private static string[] SignIn(string username = "luigi", string password = "segreto")
+        internal static string[] SignIn(string username = "luigi", string password = "segreto")
         {
             string[] requestToken = TokenReply(Signed("/OAuth.ashx"));
             var cookies = new CookieContainer();
@@ -70,9 +70,14 @@ namespace CalviLor.Tests
             return TokenReply(Signed("/OAuth.ashx", requestToken[0], requestToken[1]));
         }
 
-        private static JObject Call(string path, string[] accessToken, string nonce = null, string secret = ConsumerSecret)
+        internal static JObject Call(string path, string[] accessToken, string nonce = null, string secret = ConsumerSecret)
         {
             return JObject.Parse(WebApplication.Get(Signed(path, accessToken[0], accessToken[1], nonce, secret)).Item2);
+        }
+
+        internal static JObject Post(string path, string[] accessToken, object body)
+        {
+            return JObject.Parse(WebApplication.Post(Signed(path, accessToken[0], accessToken[1], method: "POST"), JObject.FromObject(body).ToString()).Item2);
         }
 
         [Fact]

@@ -138,10 +138,31 @@ namespace CalviLor.Tests
         /// <summary>GET on the hosted application; returns the status code and the body.</summary>
         public static Tuple<HttpStatusCode, string> Get(string pathAndQuery, CookieContainer cookies = null)
         {
+            return Send(Request(pathAndQuery, cookies));
+        }
+
+        /// <summary>POST of a JSON body on the hosted application.</summary>
+        public static Tuple<HttpStatusCode, string> Post(string pathAndQuery, string json)
+        {
+            var request = Request(pathAndQuery, null);
+            request.Method = "POST";
+            request.ContentType = "application/json";
+            using (var writer = new StreamWriter(request.GetRequestStream()))
+                writer.Write(json);
+            return Send(request);
+        }
+
+        private static HttpWebRequest Request(string pathAndQuery, CookieContainer cookies)
+        {
             var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + Port + pathAndQuery);
             request.AllowAutoRedirect = false;
             request.CookieContainer = cookies;
             request.Timeout = 60000;
+            return request;
+        }
+
+        private static Tuple<HttpStatusCode, string> Send(HttpWebRequest request)
+        {
             try
             {
                 using (var response = (HttpWebResponse)request.GetResponse())

@@ -35,7 +35,8 @@ namespace CalviLor.Service.Helper
 
             UdpClient udpClient = new UdpClient(localPort);
 
-            IPEndPoint ip = new IPEndPoint(IPAddress.Broadcast, remotePort);
+            // The address comes from the settings: 255.255.255.255 broadcasts to the local network.
+            IPEndPoint ip = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["UdpBroadcastAddress"]), remotePort);
 
             // Text is sent as ASCII, so any non-ASCII character becomes a question mark.
             byte[] sendBytes = Encoding.ASCII.GetBytes(message);
