@@ -35,9 +35,9 @@ namespace CalviLor.Handler
             {
                 throw new ArgumentException("Parameter resourceType must not be null or empty.");
             }
-            // Key is the prefix, theme and type joined directly, e.g. theme "blue" and type "css"
-            // give "ResourceCacheContent_bluecss".
-            string cacheKey = RESOURCE_CACHE_CONTENT + theme + resourceType;
+            // Key is the prefix, theme, type and source joined directly, e.g. theme "blue" and type
+            // "css" with no source give "ResourceCacheContent_bluecss".
+            string cacheKey = RESOURCE_CACHE_CONTENT + theme + resourceType + context.Request.Params["source"];
             Cache cache = context.Cache;
             String resourceContent = cache.Get(cacheKey) as String;
             // An empty cached string counts as a miss, so empty content is regenerated on every

@@ -105,6 +105,15 @@ namespace CalviLor.Handler
             obj.print_message_check_polling_tries = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_NUMERO_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingTriesConfig.ToString()));
             bool audioNotificationEnabledConfig = obj.audioNotificationEnabled;
             obj.audioNotificationEnabled = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_NOTIFICHE_AUDIO_ATTIVE, audioNotificationEnabledConfig.ToString()));
+            bool showDishNotesInDishMenuConfig = obj.showDishNotesInDishMenu;
+            obj.showDishNotesInDishMenu = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_PIETANZE_VISUALIZZA_NOTE, showDishNotesInDishMenuConfig.ToString()));
+            bool showOrderTotalConfig = obj.showOrderTotal;
+            obj.showOrderTotal = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_VISUALIZZA_TOTALE, showOrderTotalConfig.ToString()));
+            // The setting says both numbers are required, the key that one is enough.
+            bool userCouldProvideAtLeastOneTelephonicContactConfig = obj.userCouldProvideAtLeastOneTelephonicContact;
+            obj.userCouldProvideAtLeastOneTelephonicContact = !bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_REGISTRAZIONE_OBBLIGATORI_DUE_NUMERI_TELEFONO, (!userCouldProvideAtLeastOneTelephonicContactConfig).ToString()));
+            bool ensureUserIsHumanConfig = obj.ensureUserIsHuman;
+            obj.ensureUserIsHuman = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_E_CLIENT_REGISTRAZIONE_UTENTE_USA_CAPTCHA, ensureUserIsHumanConfig.ToString()));
 
             // The result is a script statement that declares a global variable for the client to
             // read.

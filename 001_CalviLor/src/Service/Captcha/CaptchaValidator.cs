@@ -20,6 +20,7 @@ namespace CalviLor.Service.Captcha
             }
             else
             {
+                context.Response.SuppressFormsAuthenticationRedirect = true;
                 context.Response.StatusCode = 401;
             }
         }

@@ -20,6 +20,7 @@ namespace CalviLor.Service.Handler
                 if ("default".Equals(themeOverride) || "default_iphone".Equals(themeOverride)) theme = themeOverride;
             }
 
+            string client = "Speedy".Equals(context.Request.QueryString["client"]) ? "SpeedyWebClient" : "EasyPosWebClient";
             bool imageFound = false;
             string type = string.Empty;
             byte[] image = new byte[] {};
@@ -31,7 +32,7 @@ namespace CalviLor.Service.Handler
                 {
                     cmd.CommandType = System.Data.CommandType.StoredProcedure;
                     cmd.CommandText = "getImmagine";
-                    cmd.Parameters.AddWithValue("@chiave", "EasyPosWebClient_LOGO_" + theme);
+                    cmd.Parameters.AddWithValue("@chiave", client + "_LOGO_" + theme);
                     using (SqlDataReader sdr = cmd.ExecuteReader())
                     {
                         if (sdr.Read())
@@ -52,6 +53,7 @@ namespace CalviLor.Service.Handler
             else
             {
                 string logoFile = HttpContext.Current.Server.MapPath(Path.Combine(ConfigurationManager.AppSettings["themesFolder"], theme, "images/logo_v2.png"));
+                context.Response.ContentType = "image/png";
                 context.Response.WriteFile(logoFile);
             }
             context.Response.End();
