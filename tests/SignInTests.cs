@@ -32,11 +32,11 @@ namespace CalviLor.Tests
         }
 
         /// <summary>A GET signed with HMAC-SHA1 (RFC 5849), returned as path and query.</summary>
-        internal static string Signed(string path, string token = null, string tokenSecret = "", string nonce = null, string secret = ConsumerSecret, string method = "GET")
+        internal static string Signed(string path, string token = null, string tokenSecret = "", string secret = ConsumerSecret, string method = "GET")
         {
             var parameters = new SortedDictionary<string, string>(StringComparer.Ordinal)
             {
-                { "oauth_consumer_key", ConsumerKey }, { "oauth_nonce", nonce ?? Guid.NewGuid().ToString("N") },
+                { "oauth_consumer_key", ConsumerKey }, { "oauth_nonce", Guid.NewGuid().ToString("N") },
                 { "oauth_signature_method", "HMAC-SHA1" }, { "oauth_version", "1.0" },
                 { "oauth_timestamp", ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds).ToString() },
             };
@@ -70,9 +70,9 @@ namespace CalviLor.Tests
             return TokenReply(Signed("/OAuth.ashx", requestToken[0], requestToken[1]));
         }
 
-        internal static JObject Call(string path, string[] accessToken, string nonce = null, string secret = ConsumerSecret)
+        internal static JObject Call(string path, string[] accessToken, string secret = ConsumerSecret)
         {
-            return JObject.Parse(WebApplication.Get(Signed(path, accessToken[0], accessToken[1], nonce, secret)).Item2);
+            return JObject.Parse(WebApplication.Get(Signed(path, accessToken[0], accessToken[1], secret: secret)).Item2);
         }
 
         internal static JObject Post(string path, string[] accessToken, object body)
@@ -99,9 +99,10 @@ namespace CalviLor.Tests
             string[] accessToken = SignIn();
 
             Assert.Equal("Access is denied.", (string)Call("/AuthenticationService.svc/authentication/username", accessToken, secret: "wrong")["Error"]);
-            string nonce = Guid.NewGuid().ToString("N");
-            Assert.Equal(0, (int)Call("/AuthenticationService.svc/authentication/username", accessToken, nonce)["Status"]);
-            Assert.Equal("Access is denied.", (string)Call("/AuthenticationService.svc/authentication/username", accessToken, nonce)["Error"]);
+            // A replay: the same signed request, nonce and timestamp, sent twice.
+            string signedCall = Signed("/AuthenticationService.svc/authentication/username", accessToken[0], accessToken[1]);
+            Assert.Equal(0, (int)JObject.Parse(WebApplication.Get(signedCall).Item2)["Status"]);
+            Assert.Equal("Access is denied.", (string)JObject.Parse(WebApplication.Get(signedCall).Item2)["Error"]);
             Assert.Equal("Access is denied.", (string)Call("/AuthenticationService.svc/authentication/username", new[] { "unknown", "secret" })["Error"]);
 
             string[] requestToken = TokenReply(Signed("/OAuth.ashx"));
