@@ -64,6 +64,11 @@ namespace CalviLor.Tests
                     Thread.Sleep(500);
                 }
             }
+            if (LauncherTests.Answers(Port) || Listening(14330))
+            {
+                runLock.Dispose();
+                throw new InvalidOperationException("Ports 14330 and 18080 must be free for the tests");
+            }
             string database = Path.Combine(Temporary.Folder(), "calvilor.db");
             sqlServer = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 14330 \"{1}\" \"{2}\"",
                 Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "net48", "SqlServer.exe"), database,
@@ -91,6 +96,19 @@ namespace CalviLor.Tests
             runLock.Dispose();
             if (LauncherTests.Answers(Port))
                 throw new InvalidOperationException("The web server still answers after ServerFacade.Stop");
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                    return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
         }
 
         private static void WaitForPort(int port)
