@@ -50,6 +50,9 @@ namespace SqlServerStandIn
                         default: w.Error(50000, "Request type " + type + " is not supported by the stand-in.", ""); w.Done(0xFD, 2, 0, 0); break;
                     }
                     Send(w.S.ToArray());
+                    // Outside a client transaction no SQLite transaction may outlive the request:
+                    // a leftover one would keep the database locked for the other sessions.
+                    if (eng != null && !eng.InTran) try { eng.Raw("COMMIT"); } catch { }
                 }
             }
             catch (IOException) { }
