@@ -33,6 +33,9 @@ namespace CalviLor.Service
                 }
             }
             host.Description.Behaviors.Add(new AuthorizationCheck());
+            // Mono's web listener leaves a transaction of its own as the opening thread's ambient
+            // one, which later work on that thread would join and never commit.
+            host.Opened += (sender, e) => System.Transactions.Transaction.Current = null;
             return host;
         }
 
