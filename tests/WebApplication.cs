@@ -115,15 +115,9 @@ namespace CalviLor.Tests
         {
             for (int attempt = 0; attempt < 300; attempt++)
             {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port))
-                        return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
+                if (Listening(port))
+                    return;
+                Thread.Sleep(100);
             }
             throw new TimeoutException("Nothing listens on port " + port);
         }
