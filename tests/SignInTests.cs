@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
-using System.Web;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -56,7 +56,8 @@ namespace CalviLor.Tests
         {
             var response = WebApplication.Get(pathAndQuery, cookies);
             Assert.Equal(HttpStatusCode.OK, response.Item1);
-            var reply = HttpUtility.ParseQueryString(response.Item2);
+            // Parsed here: HttpUtility would let System.Web take over ConfigurationManager.
+            var reply = response.Item2.Split('&').Select(pair => pair.Split('=')).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
             return new[] { reply["oauth_token"], reply["oauth_token_secret"] };
         }
 
@@ -77,7 +78,9 @@ namespace CalviLor.Tests
 
         internal static JObject Post(string path, string[] accessToken, object body)
         {
-            return JObject.Parse(WebApplication.Post(Signed(path, accessToken[0], accessToken[1], method: "POST"), JObject.FromObject(body).ToString()).Item2);
+            // Dates as "\/Date(ms+zone)\/", the only form WCF's JSON serializer reads.
+            string json = JsonConvert.SerializeObject(body, new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat });
+            return JObject.Parse(WebApplication.Post(Signed(path, accessToken[0], accessToken[1], method: "POST"), json).Item2);
         }
 
         [Fact]

@@ -34,7 +34,23 @@ namespace CalviLor.DataAccess
                         ConfigurationManager.ConnectionStrings["CalviLor.DataAccess.Properties.Settings.ConnectionString"].ConnectionString;
                     // The context is built once per instance and kept until Dispose; later calls
                     // reuse it, even if the configuration changes.
-                    this.dataContext = new ModelDataContext(connectionString);
+                    System.Transactions.Transaction ambient = System.Transactions.Transaction.Current;
+                    if (ambient == null)
+                    {
+                        this.dataContext = new ModelDataContext(connectionString);
+                    }
+                    else
+                    {
+                        // Mono cannot complete a TransactionScope in which a SqlClient connection is
+                        // enlisted (Dispose throws although the data is committed), nor promote one
+                        // to a distributed transaction when nested DALs open more connections; and
+                        // LINQ to SQL enlists its connection itself, whatever Enlist= says. So inside
+                        // a scope the DALs share one connection and local transaction, which LINQ uses
+                        // instead of enlisting, committed or rolled back with the scope.
+                        SqlTransaction transaction = ScopeTransaction.Get(ambient, connectionString);
+                        this.dataContext = new ModelDataContext(transaction.Connection);
+                        this.dataContext.Transaction = transaction;
+                    }
                 }
 
                 return this.dataContext;
@@ -108,6 +124,103 @@ namespace CalviLor.DataAccess
                 // dropped. A procedure that returns no result set leaves Tables empty, so this
                 // indexer throws.
                 return resultSet.Tables[0].Rows;
+            }
+        }
+
+        /// <summary>
+        /// The connection and local transaction shared by the DALs used inside one ambient
+        /// transaction, enlisted in it as a volatile resource.
+        /// </summary>
+        private sealed class ScopeTransaction : System.Transactions.ISinglePhaseNotification
+        {
+            private static readonly Dictionary<string, ScopeTransaction> open = new Dictionary<string, ScopeTransaction>();
+            private readonly string id;
+            private readonly SqlConnection connection;
+            private readonly SqlTransaction transaction;
+
+            private ScopeTransaction(System.Transactions.Transaction ambient, string connectionString)
+            {
+                this.id = ambient.TransactionInformation.LocalIdentifier;
+                // Enlist=false: the connection must not enlist itself when it opens.
+                this.connection = new SqlConnection(new SqlConnectionStringBuilder(connectionString) { Enlist = false }.ConnectionString);
+                this.connection.Open();
+                this.transaction = this.connection.BeginTransaction((IsolationLevel)Enum.Parse(typeof(IsolationLevel), ambient.IsolationLevel.ToString()));
+            }
+
+            public static SqlTransaction Get(System.Transactions.Transaction ambient, string connectionString)
+            {
+                lock (open)
+                {
+                    ScopeTransaction shared;
+                    if (!open.TryGetValue(ambient.TransactionInformation.LocalIdentifier, out shared))
+                    {
+                        shared = new ScopeTransaction(ambient, connectionString);
+                        ambient.EnlistVolatile(shared, System.Transactions.EnlistmentOptions.None);
+                        open.Add(shared.id, shared);
+                    }
+
+                    return shared.transaction;
+                }
+            }
+
+            public void SinglePhaseCommit(System.Transactions.SinglePhaseEnlistment enlistment)
+            {
+                try
+                {
+                    this.transaction.Commit();
+                    enlistment.Committed();
+                }
+                catch (Exception exception)
+                {
+                    enlistment.Aborted(exception);
+                }
+                finally
+                {
+                    this.Close();
+                }
+            }
+
+            public void Prepare(System.Transactions.PreparingEnlistment preparingEnlistment)
+            {
+                preparingEnlistment.Prepared();
+            }
+
+            public void Commit(System.Transactions.Enlistment enlistment)
+            {
+                this.transaction.Commit();
+                this.Close();
+                enlistment.Done();
+            }
+
+            public void Rollback(System.Transactions.Enlistment enlistment)
+            {
+                try
+                {
+                    this.transaction.Rollback();
+                }
+                catch (Exception)
+                {
+                    // Already rolled back, by the server or with a lost connection.
+                }
+
+                this.Close();
+                enlistment.Done();
+            }
+
+            public void InDoubt(System.Transactions.Enlistment enlistment)
+            {
+                this.Close();
+                enlistment.Done();
+            }
+
+            private void Close()
+            {
+                lock (open)
+                {
+                    open.Remove(this.id);
+                }
+
+                this.connection.Dispose();
             }
         }
 

@@ -23,6 +23,11 @@ namespace CalviLor.DataAccess
 		{
 		}
 
+		public ModelDataContext(System.Data.IDbConnection connection) : 
+				base(connection, mappingSource)
+		{
+		}
+
 		public System.Data.Linq.Table<Model.Address> Addresses
 		{
 			get

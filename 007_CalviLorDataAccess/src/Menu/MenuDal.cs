@@ -16,6 +16,9 @@ namespace CalviLor.DataAccess.Menu
         {
             return DataContext.PIZ_tabTestateStampaMenu
                 .Where(menuOfTheDay => menuOfTheDay.attivo == true && menuOfTheDay.idTipoMenu == (int)Util.Words.PrintMenuType.MenuOfTheDay)
+                // Read first: Mono's LINQ to SQL puts the nested list in the entity's place when one
+                // projection holds both, so each menu's dishes are queried afterwards.
+                .ToList()
                 .Select(dishesPage => new Tuple<PIZ_tabTestateStampaMenu, List<PIZ_tabDettaglioStampaMenu>>(
                     dishesPage,
                     DataContext.PIZ_tabDettaglioStampaMenu.Where(dish => dish.idTestata == dishesPage.idTestata).ToList()))
@@ -31,6 +34,8 @@ namespace CalviLor.DataAccess.Menu
         {
             return DataContext.PIZ_tabTestateStampaMenu
                 .Where(dishesPage => dishesPage.attivo == true && dishesPage.idTipoMenu == (int)Util.Words.PrintMenuType.DishesPages)
+                // Read first, as in GetMenusOfTheDay.
+                .ToList()
                 .Select(dishesPage => new Tuple<PIZ_tabTestateStampaMenu, List<PIZ_tabDettaglioStampaMenu>>(
                     dishesPage,
                     DataContext.PIZ_tabDettaglioStampaMenu.Where(dish => dish.idTestata == dishesPage.idTestata).ToList()))
