@@ -112,6 +112,23 @@ namespace CalviLor.Tests
             // it, that the port closes.
             Assert.True(LauncherTests.Answers(WebApplication.Port));
         }
+
+        [Fact]
+        public void ServerFacadeFailsOnAPortAnotherProgramHolds()
+        {
+            ServerFacade.Stop();
+            var other = new TcpListener(System.Net.IPAddress.Loopback, WebApplication.Port);
+            other.Start();
+            try
+            {
+                Assert.False(ServerFacade.Start());
+            }
+            finally
+            {
+                other.Stop();
+                Assert.True(ServerFacade.Start());
+            }
+        }
     }
 
     internal static class Temporary

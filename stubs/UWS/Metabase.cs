@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
@@ -76,6 +77,10 @@ namespace UWS.Configuration
             string physicalDirectory = Path.GetFullPath(entry.PhysicalDirectory);
             if (!Directory.Exists(physicalDirectory))
                 throw new DirectoryNotFoundException(physicalDirectory);
+            // A web server refuses a port that another program holds.
+            foreach (ListenAddress address in entry.ListenAddresses)
+                if (!IsFree(address.Port))
+                    throw new InvalidOperationException(string.Format("Port {0} is used by another program", address.Port));
 
             var running = new RunningApplication { Entry = entry };
             running.Folder = Path.Combine(Path.GetTempPath(), "uws-" + entry.ID.ToString("N") + "-" + Process.GetCurrentProcess().Id);
@@ -169,6 +174,24 @@ namespace UWS.Configuration
         {
             startInfo.UseShellExecute = false;
             return Process.Start(startInfo);
+        }
+
+        private static bool IsFree(ushort port)
+        {
+            var listener = new TcpListener(IPAddress.Any, port);
+            try
+            {
+                listener.Start();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         private static bool IsListening(ushort port)
