@@ -55,6 +55,7 @@ namespace UWS.Configuration
         {
             public WebAppConfigEntry Entry;
             public string Folder;
+            public ushort FastCgiPort;
             public List<Process> Processes = new List<Process>();
         }
 
@@ -85,7 +86,7 @@ namespace UWS.Configuration
             var running = new RunningApplication { Entry = entry };
             running.Folder = Path.Combine(Path.GetTempPath(), "uws-" + entry.ID.ToString("N") + "-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(running.Folder);
-            ushort fastCgiPort = UWS.Framework.SystemUtilites.FindFreeTcpPort();
+            ushort fastCgiPort = running.FastCgiPort = UWS.Framework.SystemUtilites.FindFreeTcpPort();
             string virtualDirectory = "/" + (entry.VirtualDirectory ?? string.Empty).Trim('/');
             string configFile = Path.Combine(running.Folder, "nginx.conf");
             File.WriteAllText(configFile, NginxConfiguration(entry, running.Folder, physicalDirectory, fastCgiPort));
@@ -122,7 +123,8 @@ namespace UWS.Configuration
             {
                 if (running.Processes.Any(process => process.HasExited))
                     return false;
-                if (running.Entry.ListenAddresses.All(address => IsListening(address.Port)))
+                // Started once the FastCGI server behind nginx listens too.
+                if (IsListening(running.FastCgiPort) && running.Entry.ListenAddresses.All(address => IsListening(address.Port)))
                     return true;
                 Thread.Sleep(100);
             }
