@@ -241,6 +241,10 @@ namespace CalviLor.Tests
                 Assert.InRange(missing.GetPixel(10, 10).R, 245, 255);
                 Assert.InRange(outside.GetPixel(10, 10).R, 245, 255);
             }
+            // A request that skips the cache leaves the cached image to the requests after it.
+            Send("/Thumbnail.axd?id=1&type=dish&width=40&height=30&useCache=0");
+            using (Bitmap cached = Image(Send("/Thumbnail.axd?id=1&type=dish&width=40&height=30&useCache=1")))
+                Assert.Equal(new Size(40, 30), cached.Size);
         }
 
         [Fact]
@@ -309,6 +313,8 @@ namespace CalviLor.Tests
             Assert.Null(wrong.Location);
             Assert.Equal(HttpStatusCode.OK, right.Status);
             Assert.Equal(1L, Convert.ToInt64(WebApplication.Scalar("SELECT COUNT(*) FROM dbo.PIZ_tabCaptcha WHERE validationCode = @p0", Guid.Parse(right.Text).ToString())));
+            // A solved captcha validates once.
+            Assert.Equal(HttpStatusCode.Unauthorized, Send("/CaptchaValidator.axd?answer=" + answer, Desktop, cookies).Status);
         }
 
         [Fact]
@@ -412,7 +418,10 @@ namespace CalviLor.Tests
             string script = Send("/Configuration.axd").Text;
             foreach (string value in new[] { "\"currency\": \"CHF\"", "\"orderPage_dishGridColumns\": 5", "\"searchForDishesInAllCategories\": true" })
                 Assert.Contains(value, script);
-            Assert.Contains("\"showVariationsFilter\": true", Send("/Configuration.axd", IPhone).Text);
+            // The standard theme's search flag is that theme's own: the iPhone theme keeps its default.
+            string iPhoneScript = Send("/Configuration.axd", IPhone).Text;
+            Assert.Contains("\"showVariationsFilter\": true", iPhoneScript);
+            Assert.Contains("\"searchForDishesInAllCategories\": false", iPhoneScript);
             Assert.Equal(logo, Send(Source(page, path, "imgLogo_Standard")).Bytes);
 
             Reply loggedOut = Submit(path, page, cookies, "btnEsci");

@@ -85,17 +85,25 @@ namespace CalviLor.Tests
         [Fact]
         public void AHalfAndHalfDishComesBackAsOneItemWithItsHalvesAndTheirOwnVariations()
         {
-            // As the till writes it: the main half (no master), the second half pointing at it, a variation on the second half.
+            // As the till writes it: the main half (no master), the second half pointing at it, a variation on the
+            // second half, then a dish of its own (master -1), in the order and in the user's temporary order.
             WebApplication.Execute("INSERT INTO PIZ_tabTavoli (idTavolo, idSala, descrizioneTavolo, stato, onWorking, hasPreordine) VALUES (979, 960, 'G5', 2, 0, 0)");
-            WebApplication.Execute(@"INSERT INTO OrderItem (id, idComanda, idTavolo, idSala, numeroComanda, Riga, idArticolo, Descrizione, qta, qta_Mezza, variazione, idVariazione, idRigaMaster_Mezza, Ordinamento, TipoVariazione)
-                VALUES (980, 981, 979, 960, 7, 1, 967, 'Diavola', 1, 0.5, 0, 0, NULL, 1000, NULL), (982, 981, 979, 960, 7, 2, 968, 'Margherita', 1, 0.5, 0, 0, 1, 2000, NULL),
-                       (983, 981, 979, 960, 7, 3, 974, '- basilico', 1, NULL, 1, 2, NULL, 2001, -1)");
+            const string rows = @"(id, idComanda, idTavolo, idSala, numeroComanda, Riga, idArticolo, Descrizione, qta, qta_Mezza, variazione, idVariazione, idRigaMaster_Mezza, Ordinamento, TipoVariazione, idUtente)
+                VALUES (980, 981, 979, 960, 7, 1, 967, 'Diavola', 1, 0.5, 0, 0, NULL, 1000, NULL, 972), (982, 981, 979, 960, 7, 2, 968, 'Margherita', 1, 0.5, 0, 0, 1, 2000, NULL, 972),
+                       (983, 981, 979, 960, 7, 3, 974, '- basilico', 1, NULL, 1, 2, NULL, 2001, -1, 972), (984, 981, 979, 960, 7, 4, 967, 'Diavola', 1, NULL, 0, 0, -1, 3000, NULL, 972)";
+            WebApplication.Execute("INSERT INTO OrderItem " + rows);
+            WebApplication.Execute("INSERT INTO TemporaryOrderItem " + rows);
 
-            var item = SignInTests.Call("/OrderService.svc/get?tableId=979", client)["Message"]["Items"].Single();
+            foreach (string call in new[] { "get?tableId=979", "gettemporarybytable?tableId=979", "gettemporary?token=cliente" })
+            {
+                var items = SignInTests.Call("/OrderService.svc/" + call, client)["Message"]["Items"];
 
-            Assert.Equal(new[] { "Diavola", "Margherita" }, item["Composition"].Select(half => (string)half["Description"]));
-            Assert.Empty(item["Composition"][0]["Variations"]);
-            Assert.False((bool)item["Composition"][1]["Variations"].Single()["IsAddition"]);
+                Assert.Equal(2, items.Count());
+                Assert.Equal(new[] { "Diavola", "Margherita" }, items[0]["Composition"].Select(half => (string)half["Description"]));
+                Assert.Empty(items[0]["Composition"][0]["Variations"]);
+                Assert.False((bool)items[0]["Composition"][1]["Variations"].Single()["IsAddition"]);
+                Assert.Equal("Diavola", (string)items[1]["Composition"].Single()["Description"]);
+            }
         }
 
         [Fact]
@@ -151,13 +159,14 @@ namespace CalviLor.Tests
                     {
                         Type = 2, DeliveryFee = 2.5, DeliveryDate = DateTime.Now.AddHours(1),
                         Customer = new { CustomerId = 973, FullName = "Bianchi", Address = "Via Garibaldi 4", Phone = "011" },
-                        Items = new[] { Item(967, "Diavola", 7) }
+                        Items = new[] { Item(967, "Diavola", 7, new { VariationId = 974, Description = "+ olive", Price = 1.0, IsAddition = true }) }
                     }
                 };
                 int orderId = int.Parse((string)SignInTests.Post("/OrderService.svc/insertdelivery", client, request)["Message"]);
 
                 Assert.Equal("MODIFIED_TAV_STATE_" + orderId.ToString("D12"), Received(listener));
                 Assert.Equal(961, WebApplication.Scalar("SELECT idSala FROM OrderItem WHERE idComanda = @p0 AND idArticolo = 967", orderId));
+                Assert.Equal("961|-1", WebApplication.Scalar("SELECT idSala || '|' || idTavolo FROM OrderItem WHERE idComanda = @p0 AND variazione = 1", orderId));
                 Assert.Equal(971, WebApplication.Scalar("SELECT idPony FROM PIZ_tabTestateComande WHERE idComanda = @p0", orderId));
                 Assert.Equal(2.5, WebApplication.Scalar("SELECT prezzo FROM OrderItem WHERE idComanda = @p0 AND idArticolo IN (SELECT idPietanza FROM PIZ_tabPietanze WHERE isSpesaTrasporto = 1)", orderId));
             }

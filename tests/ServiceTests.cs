@@ -26,6 +26,8 @@ namespace CalviLor.Tests
             WebApplication.Execute("INSERT INTO PIZ_tabCategorie (idCategoria, nomeCategoria, nomeCategoria_Lingua_1, visibilePDA, ordine) VALUES (909, 'Pizze', 'Pizzas', 1, 1)");
             WebApplication.Execute("INSERT INTO PIZ_tabPietanze (idPietanza, idCategoria, Descrizione, Descrizione_Lingua_1, Prezzo1, visibilePDA, isSpesaTrasporto) VALUES (910, 909, 'Margherita', 'Margherita EN', 6.5, 1, 0), (911, 909, 'Consegna', '', 2.5, 1, 1)");
             WebApplication.Execute("INSERT INTO PIZ_Messaggi (tipoMessaggio, testoMessaggio, MessaggioLetto) VALUES ('STAMPA', 'Comanda 7', 'S')");
+            WebApplication.Execute("INSERT INTO PIZ_tabTestateStampaMenu (idTestata, descrizione, idTipoMenu, attivo) VALUES (912, 'Cena', @p0, 1)", (int)Util.Words.PrintMenuType.MenuOfTheDay);
+            WebApplication.Execute("INSERT INTO PIZ_tabDettaglioStampaMenu (id, idTestata, idPietanza, ordine, prezzo) VALUES (913, 912, 910, 1, '4,50'), (914, 912, 911, 2, NULL)");
             return true;
         });
 
@@ -66,6 +68,9 @@ namespace CalviLor.Tests
             Assert.Equal("Margherita EN", (string)category["Dishes"].Single(d => (int)d["Id"] == 910)["Name"]);
             // A blank translation falls back to the default language.
             Assert.Equal("Consegna", (string)category["Dishes"].Single(d => (int)d["Id"] == 911)["Name"]);
+            var menuOfTheDay = Json("/MenuService.svc/menu?lang=en")["Message"]["MenusOfTheDay"].Single(m => (int)m["Id"] == 912)["Dishes"];
+            // The menu's own price, written with a comma, or without one the dish's.
+            Assert.Equal(new[] { 4.5, 2.5 }, menuOfTheDay.Select(d => (double)d["Prices"].Single(p => (int)p["Key"] == 1)["Value"]["Full"]));
 
             WebApplication.Execute("UPDATE PIZ_tabPietanze SET Descrizione_Lingua_1 = 'Changed' WHERE idPietanza = 910");
             Assert.DoesNotContain("Changed", WebApplication.Get("/MenuService.svc/menu?lang=en").Item2);

@@ -172,7 +172,7 @@ namespace CalviLor.Handler
             bool showVariationsFilterConfig = obj.showVariationsFilter;
             obj.showVariationsFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_RICERCA_TESTUALE_ATTIVA, themeName, showVariationsFilterConfig.ToString()));
             bool searchForDishesInAllCategoriesConfig = obj.searchForDishesInAllCategories;
-            obj.searchForDishesInAllCategories = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, searchForDishesInAllCategoriesConfig.ToString()));
+            obj.searchForDishesInAllCategories = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, themeName, searchForDishesInAllCategoriesConfig.ToString()));
 
             // This is appended right after the client statement, so both variables arrive in one
             // script.

@@ -19,7 +19,7 @@ namespace CalviLor.Handler
 
             var rules =
                 from rule in themeConfiguration.Descendants("rule")
-                where new Regex(rule.Descendants("expression").First().Value, RegexOptions.Multiline | RegexOptions.IgnoreCase).IsMatch(userAgent)
+                where new Regex(rule.Descendants("expression").First().Value, RegexOptions.Multiline | RegexOptions.IgnoreCase).IsMatch(userAgent ?? string.Empty)
                 select rule;
 
 

@@ -75,11 +75,11 @@ namespace CalviLor.Service
                             Dishes = dishes.Join(menuOfTheDay.Item2, dish => (int?) dish.idPietanza, menuOfTheDayDishListElement => menuOfTheDayDishListElement.idPietanza, (dish, menuOfTheDayDishListElement) =>
                             {
                                 // Price slot 1 comes from the menu-of-the-day row's own text
-                                // price, not from the dish. Slots 2 and 3 still come from the
-                                // dish. The text is parsed with the current culture. When the
-                                // current region is not metric, dots and commas are swapped first,
-                                // so "4,50" is read as "4.50". Text that cannot be parsed throws a
-                                // FormatException and fails the whole call.
+                                // price, not from the dish; without one, from the dish. Slots 2 and
+                                // 3 still come from the dish. The text's decimal separator is a
+                                // comma or a dot whatever the server's culture, so "4,50" is read
+                                // as 4.50. Text that cannot be parsed throws a FormatException and
+                                // fails the whole call.
                                 return new Dish
                                 {
                                     Id = dish.idPietanza,
@@ -94,7 +94,7 @@ namespace CalviLor.Service
                                     AssociatedTurn = isDishTurnForced ? categories.Where(c => c.idCategoria == dish.idCategoria).First().turno : (int?)null,
                                     Prices = new Dictionary<long, Price>
                                     {
-                                        {1, new Price { Full = RegionInfo.CurrentRegion.IsMetric ? double.Parse(menuOfTheDayDishListElement.prezzo) : double.Parse(menuOfTheDayDishListElement.prezzo.Replace('.', '&').Replace(',', '.').Replace('&', ','))}},
+                                        {1, new Price { Full = menuOfTheDayDishListElement.prezzo == null ? dish.Prezzo1 ?? 0 : double.Parse(menuOfTheDayDishListElement.prezzo.Replace(',', '.'), CultureInfo.InvariantCulture)}},
                                         {2, new Price { Full = dish.Prezzo2 ?? 0 }},
                                         {3, new Price { Full = dish.Prezzo3 ?? 0 }},
                                     },

@@ -82,7 +82,7 @@ namespace CalviLor.Service
 
                         orderItem.Composition = new List<OrderItemComposition>()
                             .Concat(new List<OrderItemComposition>() { GetOrderItem(mainOrderItem, variationOrderItems, categories, dishes) })
-                            .Concat(compositionOrderItems.Select(compositionOrderItem => GetOrderItem(compositionOrderItem, variationOrderItems, categories, dishes)))
+                            .Concat(compositionOrderItems.Where(compositionOrderItem => compositionOrderItem.idRigaMaster_Mezza == mainOrderItem.Riga).Select(compositionOrderItem => GetOrderItem(compositionOrderItem, variationOrderItems, categories, dishes)))
                             .ToList();
                         
                         response.Message.Items.Add(orderItem);
@@ -157,7 +157,7 @@ namespace CalviLor.Service
 
                                 item.Composition = new List<OrderItemComposition>()
                                     .Concat(new List<OrderItemComposition>() { GetOrderItem(orderItem, variationOrderItems) })
-                                    .Concat(compositionOrderItems.Select(compositionOrderItem => GetOrderItem(compositionOrderItem, variationOrderItems)))
+                                    .Concat(compositionOrderItems.Where(compositionOrderItem => compositionOrderItem.idRigaMaster_Mezza == orderItem.Riga).Select(compositionOrderItem => GetOrderItem(compositionOrderItem, variationOrderItems)))
                                     .ToList();
 
                                 return item;
@@ -217,7 +217,7 @@ namespace CalviLor.Service
 
                             item.Composition = new List<OrderItemComposition>()
                                 .Concat(new List<OrderItemComposition>() { GetOrderItem(orderItem, variationOrderItems) })
-                                .Concat(compositionOrderItems.Select(compositionOrderItem => GetOrderItem(compositionOrderItem, variationOrderItems)))
+                                .Concat(compositionOrderItems.Where(compositionOrderItem => compositionOrderItem.idRigaMaster_Mezza == orderItem.Riga).Select(compositionOrderItem => GetOrderItem(compositionOrderItem, variationOrderItems)))
                                 .ToList();
 
                             return item;
@@ -232,7 +232,9 @@ namespace CalviLor.Service
 
         public ServiceResponse<String> GetComandaStatus(int idComanda)
         {
-            String stato = new DataAccess.Order.OrderDal().isComandaOkPerStampa(idComanda);
+            String stato;
+            using (var orderDal = new DataAccess.Order.OrderDal())
+                stato = orderDal.isComandaOkPerStampa(idComanda);
             return new ServiceResponse<String>
             {
                 Status = ServiceResponseStatus.Ok,
@@ -366,7 +368,7 @@ namespace CalviLor.Service
                         environmentDal.UpdateTableStatus((int)order.TableId, (int)newTableStatus);
 
                     if (order.Id == null)
-                        environmentDal.UpdateTableOpeningTimestamp((int)order.TableId, order.Items.Min(item => item.Composition.Min(compositionItem => compositionItem.Timestamp ?? DateTime.Now)));
+                        environmentDal.UpdateTableOpeningTimestamp((int)order.TableId, order.Items.Select(item => item.Composition.Min(compositionItem => compositionItem.Timestamp ?? DateTime.Now)).DefaultIfEmpty(DateTime.Now).Min());
                 }
 
                 using (var messageDal = new DataAccess.Message.MessageDal())
@@ -461,6 +463,7 @@ namespace CalviLor.Service
         
         public ServiceResponse<string> InsertDelivery(DeliveryInsertionRequest deliveryInsertionRequest)
         {
+            int orderId;
             using (var orderInsertionTransactionScope = new TransactionScope())
             {
                 using (var orderDal = new DataAccess.Order.OrderDal())
@@ -505,7 +508,7 @@ namespace CalviLor.Service
                         }
                     });
 
-                    var orderId = orderDal.GetNewOrderId();
+                    orderId = orderDal.GetNewOrderId();
                     int orderNumber;
                     lock (orderNumberGeneratorLock)
                     {
@@ -531,16 +534,18 @@ namespace CalviLor.Service
                     }
 
                     orderInsertionTransactionScope.Complete();
-                    NetworkHelper.BroadcastUdpData(BroadcastMessageType.NotifyNewOrder, orderId.ToString("D12"));
-
-                    return new ServiceResponse<string>
-                    {
-                        Status = ServiceResponseStatus.Ok,
-                        Error = null,
-                        Message = orderId.ToString()
-                    };
                 }
             }
+
+            // Sent once the scope is disposed and the order committed, so clients can read it.
+            NetworkHelper.BroadcastUdpData(BroadcastMessageType.NotifyNewOrder, orderId.ToString("D12"));
+
+            return new ServiceResponse<string>
+            {
+                Status = ServiceResponseStatus.Ok,
+                Error = null,
+                Message = orderId.ToString()
+            };
         }
 
         public ServiceResponse<DeletionTicket> Delete(int orderId)
@@ -614,6 +619,7 @@ namespace CalviLor.Service
                     }
 
                     transactionScope.Complete();
+                    isOrderDeleted = true;
                 }
             }
 
@@ -811,8 +817,8 @@ namespace CalviLor.Service
                         {
                             id = orderItemIdGenerator(),
                             idComanda = orderId,
-                            idTavolo = order.TableId,
-                            idSala = order.RoomId,
+                            idTavolo = order.TableId ?? -1,
+                            idSala = roomId,
                             Riga = ++row,
                             idTipoComanda = order.Type,
                             numeroComanda = orderNumber,

@@ -23,7 +23,10 @@ namespace CalviLor.Service.Caching
             set
             {
                 this.cachingRegion = value;
-                double.TryParse(Util.Configuration.ConfigurationManager.AppSettings["cache." + this.CachingRegion], out this.secondsToLive);
+                // Without a readable setting the 30 seconds default stays.
+                double seconds;
+                if (double.TryParse(Util.Configuration.ConfigurationManager.AppSettings["cache." + this.CachingRegion], out seconds))
+                    this.secondsToLive = seconds;
             }
         }
 

@@ -13,19 +13,23 @@ namespace CalviLor.Service.Caching
 
         public bool TryAdd(string key, T value)
         {
-            if (Count >= capacity)
+            // The capacity check and the add are one step for concurrent callers.
+            lock (this)
             {
-                return false;
-            }
-            else
-            {
-                // if key is already present, return true
-                if (ContainsKey(key))
+                if (Count >= capacity)
                 {
-                    return true;
+                    return false;
                 }
+                else
+                {
+                    // if key is already present, return true
+                    if (ContainsKey(key))
+                    {
+                        return true;
+                    }
 
-                return base.TryAdd(key, value);
+                    return base.TryAdd(key, value);
+                }
             }
         }
     }

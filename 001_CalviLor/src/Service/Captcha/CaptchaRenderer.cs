@@ -24,19 +24,21 @@ namespace CalviLor.Service.Captcha
             using (var bitmap = new Bitmap(width, height))
             {
                 using (var g = Graphics.FromImage(bitmap))
-                {
-                    var font = new Font("Arial",
+                using (var font = new Font("Arial",
                                         fontSize,
                                         FontStyle.Bold,
-                                        GraphicsUnit.Pixel);
+                                        GraphicsUnit.Pixel))
+                using (var background = CreateSolidBrush(context.Request.Params["background"]))
+                using (var foreground = CreateSolidBrush(context.Request.Params["foreground"]))
+                {
                     var rectanglePosition = new Rectangle(0, 0, width, height);
 
-                    g.FillRectangle(CreateSolidBrush(context.Request.Params["background"]), rectanglePosition);
+                    g.FillRectangle(background, rectanglePosition);
                     g.DrawRectangle(Pens.PeachPuff, rectanglePosition);
 
                     g.DrawString(captcha,
                                     font,
-                                    CreateSolidBrush(context.Request.Params["foreground"]),
+                                    foreground,
                                     0,
                                     0);
 

@@ -14,6 +14,8 @@ namespace CalviLor.Service.Captcha
             if (answer != null && answer
                 .Equals(HttpContext.Current.Session["captcha_answer"]))
             {
+                // A solved captcha is good for one validation only.
+                context.Session.Remove("captcha_answer");
                 var captchaToBePersisted = PersistSessionValidation(context.Session.SessionID);
                 context.Response.Write(captchaToBePersisted);
                 context.Response.StatusCode = 200;

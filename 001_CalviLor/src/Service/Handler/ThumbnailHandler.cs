@@ -52,13 +52,15 @@ namespace CalviLor.Service.Handler
                 }
                 else
                 {
-                    thumbnail = (Image) ThumbnailResource.ResourceManager.GetObject(string.Format("DefaultThumbnail_{0}x{0}", width, height));
+                    thumbnail = (Image) ThumbnailResource.ResourceManager.GetObject(string.Format("DefaultThumbnail_{0}x{1}", width, height));
                 }
             }
 
             using (MemoryStream ms = new MemoryStream())
             {
-                thumbnail.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                // A cached image is shared by the requests for its key, and an Image is not safe
+                // to use from several threads at once.
+                lock (thumbnail) thumbnail.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 context.Response.ContentType = "image/jpg";
                 context.Response.BinaryWrite(ms.ToArray());
                 if (useCache)
@@ -69,7 +71,8 @@ namespace CalviLor.Service.Handler
                     context.Response.Cache.SetValidUntilExpires(true);
                 }
                 ms.Close();
-                if (!useCache || !addedToCache) thumbnail.Dispose();
+                // addedToCache is also true for an image taken from the cache: that one stays.
+                if (!addedToCache) thumbnail.Dispose();
                 context.Response.End();
             }
         }

@@ -241,7 +241,7 @@ namespace CalviLor.Service.Client.Configuration
             // carico il valore predefinito globale valore del flag sulla possibilità da parte del cliente della ricerca pietanze nell'intero menù
             bool searchInAllCategories = deserializedJsonStandard.searchForDishesInAllCategories;
             // carico il valore di configurazione per la possibilità da parte del cliente della ricerca pietanze nell'intero menù
-            chkShowGlobalDishSearchButton_Standard0.Checked = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, searchInAllCategories.ToString()));
+            chkShowGlobalDishSearchButton_Standard0.Checked = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, "default", searchInAllCategories.ToString()));
 
 
 
@@ -451,7 +451,7 @@ namespace CalviLor.Service.Client.Configuration
             CachedSettingsStore.SetSettingValue(SettingsLibrary.CLIENT_NOTIFICHE_AUDIO_ATTIVE, chkAudioNotificationEnabled.Checked.ToString());
 
             // salvo il flag sulla visualizzazione della vista di ricerca pietanze nell'intero menù
-            CachedSettingsStore.SetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, chkShowGlobalDishSearchButton_Standard0.Checked.ToString());
+            CachedSettingsStore.SetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, "default", chkShowGlobalDishSearchButton_Standard0.Checked.ToString());
 
             // IMPOSTAZIONI DEFAULT
             // salvo il colore di stampa del carattere del totale dell'ordine
