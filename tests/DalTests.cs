@@ -63,7 +63,7 @@ namespace CalviLor.Tests
         {
             WebApplication.Execute("INSERT INTO PIZ_tabSale (idSala, descrizioneSala) VALUES (1221, 'Sala DAL')");
             WebApplication.Execute("INSERT INTO PIZ_tabTavoli (idTavolo, idSala, descrizioneTavolo, stato, onWorking, hasPreordine) VALUES (1222, 1221, 'DAL1222', @p0, 0, 0)", (int)TableStatusType.Booked);
-            WebApplication.Execute("INSERT INTO TableBooking (idPrenotazione, idTavolo, dataNotifica, nominativo) VALUES (1223, 1222, @p0, 'Bianchi')", DateTime.Now.AddHours(1));
+            WebApplication.Execute("INSERT INTO TableBooking (idPrenotazione, idTavolo, dataNotifica, nominativo) VALUES (1224, 1222, @p0, 'Gialli'), (1223, 1222, @p1, 'Bianchi')", DateTime.Now.AddHours(3), DateTime.Now.AddHours(1));
 
             using (var dal = new EnvironmentDal())
             {
@@ -293,6 +293,11 @@ namespace CalviLor.Tests
             Assert.Equal(pony.idPony, Read<long>("SELECT idPony FROM PIZ_tabTestateComande WHERE idComanda = @p0 AND idZona = 1341 AND ragioneSociale = 'Neri'", orderId));
             Assert.Equal(time, Read<DateTime>("SELECT oraConsegna FROM PIZ_tabTestateComande WHERE idComanda = @p0", orderId));
             Assert.Equal(3.5, Read<double>("SELECT prezzo FROM OrderItem WHERE idComanda = @p0 AND Riga = 2 AND idClienteAsporto = 1342", orderId));
+
+            // A courier's hour or more is kept as a time on the base date too.
+            using (var deliveryDal = new DeliveryDal())
+                deliveryDal.Insert(1346, 1, 1342, "Neri", time, 1341, new Piz_tabPony { idPony = 1344, durataConsegna = 75 });
+            Assert.Equal(new DateTime(1899, 12, 30, 1, 15, 0), Read<DateTime>("SELECT durataConsegna FROM PIZ_tabTestateComande WHERE idComanda = 1346"));
         }
 
         [Fact]

@@ -24,9 +24,8 @@ namespace CalviLor.DataAccess.Delivery
                 if (pony.durataConsegna != null)
                 {
                     // The courier's minutes are stored as a time of day on the base date
-                    // 1899-12-30; for example 25 minutes becomes 00:25 on that date. Values of 60
-                    // or more make the DateTime constructor throw.
-                    deliveryLenght = new DateTime(1899, 12, 30, 0, (int)pony.durataConsegna, 0);
+                    // 1899-12-30; for example 25 minutes becomes 00:25 and 75 minutes 01:15.
+                    deliveryLenght = new DateTime(1899, 12, 30).AddMinutes((int)pony.durataConsegna);
                 }
             }
 

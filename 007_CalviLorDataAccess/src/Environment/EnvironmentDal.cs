@@ -272,14 +272,15 @@ namespace CalviLor.DataAccess.Environment
         }
 
         /// <summary>
-        /// Only bookings whose notification time is still in the future count; SingleOrDefault
-        /// throws if a table has more than one such booking and returns null if it has none.
+        /// Only bookings whose notification time is still in the future count; of those the one
+        /// notified first is returned, or null if there is none.
         /// </summary>
         public TableBooking GetNextBooking(int tableId)
         {
             return DataContext.TableBookings
                 .Where(tableBooking => tableId.Equals(tableBooking.idTavolo) && DateTime.Now.CompareTo(tableBooking.dataNotifica) < 0)
-                .SingleOrDefault();
+                .OrderBy(tableBooking => tableBooking.dataNotifica)
+                .FirstOrDefault();
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace CalviLor.DataAccess.Model
 		/// </summary>
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
-		private long _idPony;
+		private int _idPony;
 		
 		private string _nome;
 		
@@ -38,7 +38,7 @@ namespace CalviLor.DataAccess.Model
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idPony", DbType="Int NOT NULL", IsPrimaryKey=true)]
-		public long idPony
+		public int idPony
 		{
 			get
 			{
@@ -213,7 +213,7 @@ namespace CalviLor.DataAccess.Model
         /// Partial methods with no body anywhere are removed by the compiler together with their
         /// calls, so unimplemented hooks add no cost.
         /// </summary>
-        partial void OnidPonyChanging(long value);
+        partial void OnidPonyChanging(int value);
         partial void OnidPonyChanged();
         partial void OnnomeChanging(string value);
         partial void OnnomeChanged();

@@ -39,7 +39,17 @@ namespace CalviLor.DataAccess.Bing.Maps
                     ApplicationId = applicationId
                 }
             };
-            GeocodeResponse geocodeResponse = geocodeService.ReverseGeocode(rgr);
+            GeocodeResponse geocodeResponse;
+            try
+            {
+                geocodeResponse = geocodeService.ReverseGeocode(rgr);
+                geocodeService.Close();
+            }
+            catch
+            {
+                geocodeService.Abort();
+                throw;
+            }
 
             return geocodeResponse.Results.Count() > 0 ? geocodeResponse.Results[0] : null;
         }
