@@ -46,8 +46,9 @@ namespace CalviLor.Tests
 
             Assert.True(File.Exists(Path.Combine(folder, "_Launcher.exe.config")));
             Assert.Contains("9191", File.ReadAllText(program + ".config"));
-            Assert.Equal("9090", Configuration.ReadConfigurationProperty(program, ConfigurationProperty.Port));
-            Assert.Null(Configuration.ReadConfigurationProperty(program, ConfigurationProperty.StartTimeout));
+            Assert.Equal("9191", Configuration.ReadConfigurationProperty(program, ConfigurationProperty.Port));
+            Assert.Equal("9090", Configuration.ReadConfigurationProperty(program, ConfigurationProperty.Port, true));
+            Assert.Null(Configuration.ReadConfigurationProperty(program, ConfigurationProperty.StartTimeout, true));
         }
 
         private class AfterInstall : CustomActions
@@ -72,6 +73,10 @@ namespace CalviLor.Tests
             File.WriteAllText(Path.Combine(target, "Web", "Web.config"), "<configuration />");
             File.WriteAllText(Path.Combine(target, "Launcher", "CalviLor.ServerConsole.exe"), string.Empty);
             File.WriteAllText(Path.Combine(target, "setup.tmp"), string.Empty);
+            // The configuration wizard it starts last, here a script that ends at once.
+            string wizard = Path.Combine(target, "Web", "CalviLor.ConfigurationWizard.exe");
+            File.WriteAllText(wizard, "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + wizard).WaitForExit();
 
             new AfterInstall().Run(target);
 
@@ -82,6 +87,9 @@ namespace CalviLor.Tests
             string program = Path.Combine(target, "Launcher", "CalviLor.ServerConsole.exe");
             Assert.Equal(Path.Combine(target, "Web"), Configuration.ReadConfigurationProperty(program, ConfigurationProperty.InstallationPath));
             Assert.Equal("8080", Configuration.ReadConfigurationProperty(program, ConfigurationProperty.Port));
+
+            // A step that fails, here a missing content archive, fails the install.
+            Assert.Throws<InstallException>(() => new AfterInstall().Run(Temporary.Folder()));
         }
 
         [Fact]
@@ -99,6 +107,22 @@ namespace CalviLor.Tests
 
             Assert.Equal("body {}", File.ReadAllText(Path.Combine(output, "css", "site.css")));
             Assert.True(Directory.Exists(Path.Combine(output, "empty")));
+        }
+    }
+
+    public class TrayProgramTests
+    {
+        [Fact]
+        public void TheTrayProgramShowsItsIconWhateverTheWorkingDirectory()
+        {
+            // Started from another folder, where the relative web root of its settings is missing: the error icon.
+            string program = Path.Combine(WebApplication.Root, "004_CalviLorServerConsole", "bin", "Debug", "net48", "CalviLor.ServerConsole.exe");
+            var start = new System.Diagnostics.ProcessStartInfo("timeout", "-k 5 10 xvfb-run -a mono --trace=M:CalviLor.ServerConsole.MyOrderContext:SetupErrorNotifyIcon " + program)
+            {
+                WorkingDirectory = Temporary.Folder(), UseShellExecute = false, RedirectStandardOutput = true
+            };
+            using (var tray = System.Diagnostics.Process.Start(start))
+                Assert.Contains("ENTER: CalviLor.ServerConsole.MyOrderContext:SetupErrorNotifyIcon", tray.StandardOutput.ReadToEnd());
         }
     }
 

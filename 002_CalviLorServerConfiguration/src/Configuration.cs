@@ -59,8 +59,7 @@ namespace CalviLor.ServerConfiguration
         public static string ReadConfigurationProperty(string configurationFilePath, ConfigurationProperty property, 
             bool isReadBackupFirst = false)
         {
-            // The backup file is tried first whenever a path is given; isReadBackupFirst is not
-            // consulted.
+            // With a path, the backup file is tried first when isReadBackupFirst asks for it.
             if (!string.IsNullOrEmpty(configurationFilePath))
             {
                 //Read from backup file first.
@@ -68,7 +67,7 @@ namespace CalviLor.ServerConfiguration
                     configurationFilePath);
                 string sConfigurationFilePath1 = oConfigFile.FilePath;
 
-                if (!string.IsNullOrEmpty(sConfigurationFilePath1))
+                if (isReadBackupFirst && !string.IsNullOrEmpty(sConfigurationFilePath1))
                 {
                     // The backup name puts "_" before the file name in the same folder, e.g.
                     // "C:\App\Server.exe.config" becomes "C:\App\_Server.exe.config"; this must

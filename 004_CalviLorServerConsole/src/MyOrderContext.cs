@@ -58,13 +58,12 @@
 
       private void helpMenuItem_Click(object sender, EventArgs e) 
       {
-        // Relative path, resolved against the current working directory rather than the executable
-        // folder. Mono cannot shell-open a document on Unix, so there the desktop's opener is
-        // called by name.
+        // Resolved against the executable folder, whatever the working directory. Mono cannot
+        // shell-open a document on Unix, so there the desktop's opener is called by name.
         if (Environment.OSVersion.Platform == PlatformID.Unix)
-          System.Diagnostics.Process.Start("xdg-open", System.IO.Path.GetFullPath(System.IO.Path.Combine("..", "Help", "index.html")));
+          System.Diagnostics.Process.Start("xdg-open", System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Help", "index.html")));
         else
-          System.Diagnostics.Process.Start(@"..\Help\index.html");
+          System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\Help\index.html"));
       }
 
       private void InitializeNotifyIconContextMenu()
@@ -81,23 +80,23 @@
 
       private void SetupLoadingNotifyIcon()
       {
-        // Icon paths are relative too, so a different working directory makes these constructors
-        // throw.
-        NotifyIcon.Icon = new System.Drawing.Icon(@"Resources\status_warning.ico");
+        // Icon paths are resolved against the executable folder too, whatever the working
+        // directory.
+        NotifyIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Resources\status_warning.ico"));
         NotifyIcon.Text = "EasyPOS Web - Sto avviando";
         NotifyIcon.Visible = true;
       }
 
       private void SetupLoadedNotifyIcon() 
       {
-        NotifyIcon.Icon = new System.Drawing.Icon(@"Resources\status_loaded.ico");
+        NotifyIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Resources\status_loaded.ico"));
         NotifyIcon.Text = "EasyPos Web - Avviato";
         NotifyIcon.Visible = true;
       }
 
       private void SetupErrorNotifyIcon() 
       {
-        NotifyIcon.Icon = new System.Drawing.Icon(@"Resources\status_error.ico");
+        NotifyIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Resources\status_error.ico"));
         NotifyIcon.Text = "EasyPos Web - Errore durante l'avvio";
         NotifyIcon.Visible = true;
       }

@@ -26,8 +26,8 @@ namespace CalviLor.SetupCustomActions
         {
             base.OnAfterInstall(savedState);
 
-            // Any failure is only logged, so the install is never rolled back, and every step
-            // after the failing one is skipped.
+            // Any failure is logged and fails the install, so the steps after the failing one are
+            // not skipped silently.
             try
             {
                 // If TargetDir is not passed in, this is null and Path.Combine throws, which is
@@ -71,6 +71,7 @@ namespace CalviLor.SetupCustomActions
             {
                 Context.LogMessage(String.Format("ERRORE : {0}", e.Message));
                 Context.LogMessage(e.StackTrace);
+                throw new InstallException(e.Message, e);
             }
         }
 
