@@ -19,7 +19,7 @@ namespace CalviLor.I18N
 
         public static Configuration GetFromCache()
         {
-            // Null when nothing was cached or the entry was evicted.
+            // Null when nothing was cached.
             return HttpRuntime.Cache.Get(CACHE_KEY) as Configuration;
             
             
@@ -31,9 +31,9 @@ namespace CalviLor.I18N
         {
 
             // Add never replaces an existing entry, so a second call keeps the first
-            // configuration. The entry has no expiry, but High priority can still be evicted under
-            // memory pressure.
-            HttpRuntime.Cache.Add(CACHE_KEY, configuration, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration, CacheItemPriority.High, null);
+            // configuration. The entry has no expiry and is never evicted, as the readers have no
+            // way to load it again.
+            HttpRuntime.Cache.Add(CACHE_KEY, configuration, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, null);
             
         }
 

@@ -8,7 +8,7 @@ namespace CalviLor.Util.Configuration
     public sealed class ConfigurationManager
     {
 
-        private static Dictionary<string, string> settings;
+        private static Dictionary<string, string> settings = new Dictionary<string, string>();
 
         private static AppSettingsIndexer StaticIndexer;
         public static AppSettingsIndexer AppSettings
@@ -59,10 +59,12 @@ namespace CalviLor.Util.Configuration
         {
             XDocument xml = XDocument.Load(path);
 
+            // Only add elements with a key are settings; of a repeated key the last one counts.
             var query = from add in xml.Descendants("add")
+                        where add.Attribute("key") != null
                         select add;
 
-            settings = query.ToDictionary(node => node.Attribute("key").Value, node => node.Attribute("value").Value);
+            settings = query.GroupBy(node => node.Attribute("key").Value).ToDictionary(group => group.Key, group => group.Last().Attribute("value").Value);
         }
 
 

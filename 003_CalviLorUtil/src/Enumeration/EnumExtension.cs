@@ -12,6 +12,9 @@ namespace CalviLor.Util.Enumeration
 
             // Get fieldinfo for this type
             var fieldInfo = type.GetField(value.ToString());
+            // A combined flags value or an undefined number names no field.
+            if (fieldInfo == null)
+                return null;
 
             // Get the stringvalue attributes
             var attribs = fieldInfo.GetCustomAttributes(typeof(StringValue), false) as StringValue[];

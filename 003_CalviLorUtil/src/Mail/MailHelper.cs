@@ -17,8 +17,8 @@ namespace CalviLor.Util.Mail
                 smtpClient.UseDefaultCredentials = false;
                 smtpClient.Credentials = new NetworkCredential(smtpUsername, smtpPassword);
                
-                var mailMessage = CreateMessage(from, to, subject, textPlainBody, htmlBody);
-                smtpClient.Send(mailMessage);
+                using (var mailMessage = CreateMessage(from, to, subject, textPlainBody, htmlBody))
+                    smtpClient.Send(mailMessage);
             }
         }
 

@@ -17,9 +17,9 @@ namespace CalviLor.DTO.Order {
       // Sends the enum name rather than its number, for example "HomeDelivery" instead of 1.
       get { return deliveryType.ToString(); }
       set { DeliveryType type = CalviLor.DTO.Order.DeliveryType.HomeDelivery;
-        // A failed parse sets type to 0 (TakeAway), not to the preset value, and so does null
-        // text. Numeric text such as "1" also parses, and matching is case sensitive.
-        Enum.TryParse<DeliveryType>(value, out type);
+        // Null, unknown or undefined numeric text keeps the preset value; case is ignored.
+        if (!Enum.TryParse<DeliveryType>(value, true, out type) || !Enum.IsDefined(typeof(DeliveryType), type))
+          type = CalviLor.DTO.Order.DeliveryType.HomeDelivery;
         deliveryType = type;
       }
     }
