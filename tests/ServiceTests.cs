@@ -63,12 +63,13 @@ namespace CalviLor.Tests
         [Fact]
         public void MenuNamesAreLocalizedAndTheMenuIsServedFromTheCacheWithinItsTime()
         {
-            var category = Json("/MenuService.svc/menu?lang=en")["Message"]["Categories"].Single(c => (int)c["Id"] == 909);
+            var menu = Json("/MenuService.svc/menu?lang=en")["Message"];
+            var category = menu["Categories"].Single(c => (int)c["Id"] == 909);
             Assert.Equal("Pizzas", (string)category["Name"]);
             Assert.Equal("Margherita EN", (string)category["Dishes"].Single(d => (int)d["Id"] == 910)["Name"]);
             // A blank translation falls back to the default language.
             Assert.Equal("Consegna", (string)category["Dishes"].Single(d => (int)d["Id"] == 911)["Name"]);
-            var menuOfTheDay = Json("/MenuService.svc/menu?lang=en")["Message"]["MenusOfTheDay"].Single(m => (int)m["Id"] == 912)["Dishes"];
+            var menuOfTheDay = menu["MenusOfTheDay"].Single(m => (int)m["Id"] == 912)["Dishes"];
             // The menu's own price, written with a comma, or without one the dish's.
             Assert.Equal(new[] { 4.5, 2.5 }, menuOfTheDay.Select(d => (double)d["Prices"].Single(p => (int)p["Key"] == 1)["Value"]["Full"]));
 
