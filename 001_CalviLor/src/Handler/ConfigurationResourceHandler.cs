@@ -64,60 +64,60 @@ namespace CalviLor.Handler
             string[] jsonRows = File.ReadAllLines(filePath);
 
             string clientConfig = CleanJson(jsonRows);
-            dynamic obj = null;
+            dynamic config = null;
 
             try
             {
-                obj = JObject.Parse(clientConfig);
+                config = JObject.Parse(clientConfig);
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            string currencyConfig = obj.currency;
+            string currencyConfig = config.currency;
             // The value from the file is passed as the default, so the stored setting wins and the
             // file value is used only when no setting is stored.
-            obj.currency = CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SIMBOLO_VALUTA, currencyConfig);
-            string localeConfig = obj.language;
-            obj.language = CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LINGUA_PREDEFINITA, localeConfig);
+            config.currency = CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SIMBOLO_VALUTA, currencyConfig);
+            string localeConfig = config.language;
+            config.language = CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LINGUA_PREDEFINITA, localeConfig);
             // Each key must be in the file with a value that converts to the declared type,
             // because the dynamic conversion to int or bool happens before any stored setting is
             // consulted.
-            int requestTimeoutConfig = obj.ajax_requestTimeout;
+            int requestTimeoutConfig = config.ajax_requestTimeout;
             // The stored text must parse as an integer, or int.Parse throws and the whole response
             // fails.
-            obj.ajax_requestTimeout = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_TIMEOUT_RICHIESTE, requestTimeoutConfig.ToString()));
-            bool showTemporaryOrderRetrievalButtonConfig = obj.showTemporaryOrderRetrievalButton;
+            config.ajax_requestTimeout = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_TIMEOUT_RICHIESTE, requestTimeoutConfig.ToString()));
+            bool showTemporaryOrderRetrievalButtonConfig = config.showTemporaryOrderRetrievalButton;
             // bool.Parse accepts "True" and "False" in any case, which also covers the default
             // produced by bool.ToString().
-            obj.showTemporaryOrderRetrievalButton = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_ORDINI_CLIENTE_VISUALIZZA_PULSANTE_PER_RECUPERO, showTemporaryOrderRetrievalButtonConfig.ToString()));
-            int defaultTurnConfig = obj.defaultTurn;
-            obj.defaultTurn = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_TURNO_PREDEFINITO, defaultTurnConfig.ToString()));
-            bool printOrderDirectlyOnPrintClickConfig = obj.printOrderDirectlyOnPrintClick;
-            obj.printOrderDirectlyOnPrintClick = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_STAMPA_IMMEDIATA_COMANDA, printOrderDirectlyOnPrintClickConfig.ToString()));
-            bool printOrderNoWaitPrintServerConfig = obj.printOrderNoWaitPrintServer;
-            obj.printOrderNoWaitPrintServer = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_STAMPA_SENZA_RISPOSTA_PRINT_SERVER, printOrderNoWaitPrintServerConfig.ToString()));
-            int tableStatusRefreshIntervalConfig = obj.tableStatusRefreshInterval;
-            obj.tableStatusRefreshInterval = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_INTERVALLO_TEMPORALE_AGGIORNAMENTO_STATO_TAVOLI, tableStatusRefreshIntervalConfig.ToString()));
-            int printMessageCheckPollingIntervalConfig = obj.print_message_check_polling_interval;
-            obj.print_message_check_polling_interval = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_INTERVALLO_TEMPORALE_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingIntervalConfig.ToString()));
-            int printMessageCheckPollingTriesConfig = obj.print_message_check_polling_tries;
-            obj.print_message_check_polling_tries = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_NUMERO_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingTriesConfig.ToString()));
-            bool audioNotificationEnabledConfig = obj.audioNotificationEnabled;
-            obj.audioNotificationEnabled = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_NOTIFICHE_AUDIO_ATTIVE, audioNotificationEnabledConfig.ToString()));
-            bool showDishNotesInDishMenuConfig = obj.showDishNotesInDishMenu;
-            obj.showDishNotesInDishMenu = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_PIETANZE_VISUALIZZA_NOTE, showDishNotesInDishMenuConfig.ToString()));
-            bool showOrderTotalConfig = obj.showOrderTotal;
-            obj.showOrderTotal = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_VISUALIZZA_TOTALE, showOrderTotalConfig.ToString()));
+            config.showTemporaryOrderRetrievalButton = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_ORDINI_CLIENTE_VISUALIZZA_PULSANTE_PER_RECUPERO, showTemporaryOrderRetrievalButtonConfig.ToString()));
+            int defaultTurnConfig = config.defaultTurn;
+            config.defaultTurn = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_TURNO_PREDEFINITO, defaultTurnConfig.ToString()));
+            bool printOrderDirectlyOnPrintClickConfig = config.printOrderDirectlyOnPrintClick;
+            config.printOrderDirectlyOnPrintClick = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_STAMPA_IMMEDIATA_COMANDA, printOrderDirectlyOnPrintClickConfig.ToString()));
+            bool printOrderNoWaitPrintServerConfig = config.printOrderNoWaitPrintServer;
+            config.printOrderNoWaitPrintServer = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_STAMPA_SENZA_RISPOSTA_PRINT_SERVER, printOrderNoWaitPrintServerConfig.ToString()));
+            int tableStatusRefreshIntervalConfig = config.tableStatusRefreshInterval;
+            config.tableStatusRefreshInterval = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_INTERVALLO_TEMPORALE_AGGIORNAMENTO_STATO_TAVOLI, tableStatusRefreshIntervalConfig.ToString()));
+            int printMessageCheckPollingIntervalConfig = config.print_message_check_polling_interval;
+            config.print_message_check_polling_interval = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_INTERVALLO_TEMPORALE_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingIntervalConfig.ToString()));
+            int printMessageCheckPollingTriesConfig = config.print_message_check_polling_tries;
+            config.print_message_check_polling_tries = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_STAMPA_NUMERO_TENTATIVI_VERIFICA_ESITO, printMessageCheckPollingTriesConfig.ToString()));
+            bool audioNotificationEnabledConfig = config.audioNotificationEnabled;
+            config.audioNotificationEnabled = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_NOTIFICHE_AUDIO_ATTIVE, audioNotificationEnabledConfig.ToString()));
+            bool showDishNotesInDishMenuConfig = config.showDishNotesInDishMenu;
+            config.showDishNotesInDishMenu = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_PIETANZE_VISUALIZZA_NOTE, showDishNotesInDishMenuConfig.ToString()));
+            bool showOrderTotalConfig = config.showOrderTotal;
+            config.showOrderTotal = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_VISUALIZZA_TOTALE, showOrderTotalConfig.ToString()));
             // The setting says both numbers are required, the key that one is enough.
-            bool userCouldProvideAtLeastOneTelephonicContactConfig = obj.userCouldProvideAtLeastOneTelephonicContact;
-            obj.userCouldProvideAtLeastOneTelephonicContact = !bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_REGISTRAZIONE_OBBLIGATORI_DUE_NUMERI_TELEFONO, (!userCouldProvideAtLeastOneTelephonicContactConfig).ToString()));
-            bool ensureUserIsHumanConfig = obj.ensureUserIsHuman;
-            obj.ensureUserIsHuman = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_E_CLIENT_REGISTRAZIONE_UTENTE_USA_CAPTCHA, ensureUserIsHumanConfig.ToString()));
+            bool userCouldProvideAtLeastOneTelephonicContactConfig = config.userCouldProvideAtLeastOneTelephonicContact;
+            config.userCouldProvideAtLeastOneTelephonicContact = !bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_REGISTRAZIONE_OBBLIGATORI_DUE_NUMERI_TELEFONO, (!userCouldProvideAtLeastOneTelephonicContactConfig).ToString()));
+            bool ensureUserIsHumanConfig = config.ensureUserIsHuman;
+            config.ensureUserIsHuman = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_E_CLIENT_REGISTRAZIONE_UTENTE_USA_CAPTCHA, ensureUserIsHumanConfig.ToString()));
 
             // The result is a script statement that declares a global variable for the client to
             // read.
-            return "var MyOrderConfiguration = " + obj.ToString() + ";";
+            return "var MyOrderConfiguration = " + config.ToString() + ";";
         }
 
         /// <summary>
@@ -132,11 +132,11 @@ namespace CalviLor.Handler
             string[] jsonRows = File.ReadAllLines(filePath);
 
             string themeConfig = CleanJson(jsonRows);
-            dynamic obj = null;
+            dynamic config = null;
 
             try
             {
-                obj = JObject.Parse(themeConfig);
+                config = JObject.Parse(themeConfig);
             }
             catch (Exception ex)
             {
@@ -145,38 +145,38 @@ namespace CalviLor.Handler
 
             try
             {
-                string deviceConfig = obj.device_type;
+                string deviceConfig = config.device_type;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            bool showImagesInOrderListConfig = obj.showImagesInOrderList;
+            bool showImagesInOrderListConfig = config.showImagesInOrderList;
             // These theme settings are looked up with the theme name, so each theme can hold its
             // own values.
-            obj.showImagesInOrderList = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_RIEPILOGO_ORDINE_VISUALIZZA_IMMAGINI, themeName, showImagesInOrderListConfig.ToString()));
-            bool showImagesInVariationGridConfig = obj.showImagesInVariationGrid;
-            obj.showImagesInVariationGrid = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_VISUALIZZA_IMMAGINI, themeName, showImagesInVariationGridConfig.ToString()));
-            bool showImagesInCategoryListConfig = obj.showImagesInCategoryList;
-            obj.showImagesInCategoryList = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_CATEGORIE_VISUALIZZA_IMMAGINI, themeName, showImagesInCategoryListConfig.ToString()));
-            bool showImagesInDishGridConfig = obj.showImagesInDishGrid;
-            obj.showImagesInDishGrid = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_VISUALIZZA_IMMAGINI, themeName, showImagesInDishGridConfig.ToString()));
-            int tablesGridColumns = obj.roomPage_tablesGridColumns;
-            obj.roomPage_tablesGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_NUMERO_COLONNE, themeName, tablesGridColumns.ToString()));
-            int dishesGridColumns = obj.orderPage_dishGridColumns;
-            obj.orderPage_dishGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_NUMERO_COLONNE, themeName, dishesGridColumns.ToString()));
-            int variationsGridColumns = obj.variationPage_variationGridColumns;
-            obj.variationPage_variationGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_NUMERO_COLONNE, themeName, variationsGridColumns.ToString()));
-            bool showDishesFilterConfig = obj.showDishesFilter;
-            obj.showDishesFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_RICERCA_TESTUALE_ATTIVA, themeName, showDishesFilterConfig.ToString()));
-            bool showVariationsFilterConfig = obj.showVariationsFilter;
-            obj.showVariationsFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_RICERCA_TESTUALE_ATTIVA, themeName, showVariationsFilterConfig.ToString()));
-            bool searchForDishesInAllCategoriesConfig = obj.searchForDishesInAllCategories;
-            obj.searchForDishesInAllCategories = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, themeName, searchForDishesInAllCategoriesConfig.ToString()));
+            config.showImagesInOrderList = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_RIEPILOGO_ORDINE_VISUALIZZA_IMMAGINI, themeName, showImagesInOrderListConfig.ToString()));
+            bool showImagesInVariationGridConfig = config.showImagesInVariationGrid;
+            config.showImagesInVariationGrid = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_VISUALIZZA_IMMAGINI, themeName, showImagesInVariationGridConfig.ToString()));
+            bool showImagesInCategoryListConfig = config.showImagesInCategoryList;
+            config.showImagesInCategoryList = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_LISTA_CATEGORIE_VISUALIZZA_IMMAGINI, themeName, showImagesInCategoryListConfig.ToString()));
+            bool showImagesInDishGridConfig = config.showImagesInDishGrid;
+            config.showImagesInDishGrid = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_VISUALIZZA_IMMAGINI, themeName, showImagesInDishGridConfig.ToString()));
+            int tablesGridColumns = config.roomPage_tablesGridColumns;
+            config.roomPage_tablesGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_NUMERO_COLONNE, themeName, tablesGridColumns.ToString()));
+            int dishesGridColumns = config.orderPage_dishGridColumns;
+            config.orderPage_dishGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_NUMERO_COLONNE, themeName, dishesGridColumns.ToString()));
+            int variationsGridColumns = config.variationPage_variationGridColumns;
+            config.variationPage_variationGridColumns = int.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_NUMERO_COLONNE, themeName, variationsGridColumns.ToString()));
+            bool showDishesFilterConfig = config.showDishesFilter;
+            config.showDishesFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_PIETANZE_RICERCA_TESTUALE_ATTIVA, themeName, showDishesFilterConfig.ToString()));
+            bool showVariationsFilterConfig = config.showVariationsFilter;
+            config.showVariationsFilter = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_GRIGLIA_VARIAZIONI_RICERCA_TESTUALE_ATTIVA, themeName, showVariationsFilterConfig.ToString()));
+            bool searchForDishesInAllCategoriesConfig = config.searchForDishesInAllCategories;
+            config.searchForDishesInAllCategories = bool.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_SEARCH_IN_ALL_CATEGORIES, themeName, searchForDishesInAllCategoriesConfig.ToString()));
 
             // This is appended right after the client statement, so both variables arrive in one
             // script.
-            return "var MyOrderThemeConfiguration = " + obj.ToString() + ";";
+            return "var MyOrderThemeConfiguration = " + config.ToString() + ";";
         }
 
         /// <summary>

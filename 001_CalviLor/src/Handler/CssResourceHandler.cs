@@ -37,20 +37,20 @@ namespace CalviLor.Handler
             );  
             
             // When this setting is not configured, the default given here is substituted instead.
-            var clientColoreCaratteTotaleOrdine = CachedSettingsStore.GetSettingValue
+            var clientColoreCarattereTotaleOrdine = CachedSettingsStore.GetSettingValue
                 (SettingsLibrary.CLIENT_COLORE_CARATTERE_TOTALE_ORDINE, "#FFFFFF");
 
             // Placeholders are written as <%KEY%>. Replace swaps every occurrence, and a sheet
             // without the placeholder is returned unchanged.
-            var rawCssAfterReplaceClientColoreCaratteTotaleOrdine 
-                = rawCss.Replace("<%" + SettingsLibrary.CLIENT_COLORE_CARATTERE_TOTALE_ORDINE + "%>" , clientColoreCaratteTotaleOrdine);
+            var rawCssAfterReplaceClientColoreCarattereTotaleOrdine 
+                = rawCss.Replace("<%" + SettingsLibrary.CLIENT_COLORE_CARATTERE_TOTALE_ORDINE + "%>" , clientColoreCarattereTotaleOrdine);
 
             
             var grigliaTavoliDimensioneCarattereNomeTavolo= CachedSettingsStore.GetSettingValue
                 (SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_DIMENSIONE_CARATTERE_NOME_TAVOLO, "17px");
 
             var rawCssAfterReplaceGrigliaTavoliDimensioneCarattereNomeTavolo
-                = rawCssAfterReplaceClientColoreCaratteTotaleOrdine.Replace("<%" + SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_DIMENSIONE_CARATTERE_NOME_TAVOLO + "%>", grigliaTavoliDimensioneCarattereNomeTavolo);
+                = rawCssAfterReplaceClientColoreCarattereTotaleOrdine.Replace("<%" + SettingsLibrary.CLIENT_GRIGLIA_TAVOLI_DIMENSIONE_CARATTERE_NOME_TAVOLO + "%>", grigliaTavoliDimensioneCarattereNomeTavolo);
 
 
             var grigliaTavoliColoreCarattereNomeTavolo = CachedSettingsStore.GetSettingValue

@@ -19,12 +19,11 @@ namespace CalviLor.Service
             OAuthPrincipal principal = OperationContext.Current.ServiceSecurityContext.AuthorizationContext.Properties["Principal"] as OAuthPrincipal;
             using (IUserDal userDal = new UserDal())
             {
-                var response = new ServiceResponse<string>
+                return new ServiceResponse<string>
                 {
                     Status = ServiceResponseStatus.Ok,
                     Message = userDal.GetUsername(int.Parse(principal.Identity.Name))
                 };
-                return response;
             }
         }
 
@@ -36,12 +35,11 @@ namespace CalviLor.Service
             // Once removed, later calls presenting this token are no longer tied to it in the
             // token manager.
             OAuthContext.TokenManager.RemoveAccessToken(principal.AccessToken);
-            var response = new ServiceResponse<bool>
+            return new ServiceResponse<bool>
             {
                 Status = ServiceResponseStatus.Ok,
                 Message = true
             };
-            return response;
         }
     }
 }

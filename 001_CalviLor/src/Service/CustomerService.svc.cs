@@ -26,7 +26,7 @@ namespace CalviLor.Service
                         roomId = customer.idZona.HasValue ? environmentDal.GetRoomIdBy(customer.idZona.Value) : null;
                     }
                 }
-                var response = new ServiceResponse<Customer>
+                return new ServiceResponse<Customer>
                 {
                     Status = customer == null ? ServiceResponseStatus.Error : ServiceResponseStatus.Ok,
                     Error = customer == null ? "customer.notfound" : null,
@@ -39,7 +39,6 @@ namespace CalviLor.Service
                         RoomId = roomId
                     }
                 };
-                return response;
             }
         }
     }

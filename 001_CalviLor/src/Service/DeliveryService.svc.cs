@@ -20,12 +20,10 @@ namespace CalviLor.Service
                 deliveryFee = deliveryDal.CalculateFee(orderInfo);
             }
             // Only Message is set here, and it holds the fee returned for orderInfo.
-            var response = new ServiceResponse<double>
+            return new ServiceResponse<double>
             {
                 Message = deliveryFee
             };
-
-            return response;
         }
     }
 }

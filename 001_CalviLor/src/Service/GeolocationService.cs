@@ -14,7 +14,7 @@ namespace CalviLor.Service {
 		public ServiceResponse<string> GetLocation(double latitude, double longitude) {
 			// The application id is read from the app settings on every call. A null result from
 			// the geocoder becomes an error response instead of an exception.
-			var result = ((Geocode.IGeocodeDal)new Geocode.GeocodeDal()).GetLocation(ConfigurationManager.AppSettings["bing.maps.applicationId"], latitude, longitude);
+			var result = new Geocode.GeocodeDal().GetLocation(ConfigurationManager.AppSettings["bing.maps.applicationId"], latitude, longitude);
 			
 			return new ServiceResponse<string>() {
 				Status = (result == null) ? ServiceResponseStatus.Error : ServiceResponseStatus.Ok,

@@ -222,16 +222,16 @@ namespace CalviLor.Service
             // it before returning.
             using (ISettingDal dal = new SettingDal())
             {
-                var isDishTurnForced = dal.Get(SettingKey.IsDishTurnForced);
+                var dishTurnSetting = dal.Get(SettingKey.IsDishTurnForced);
                 // A missing setting row counts as off rather than failing the menu request.
-                if (isDishTurnForced == null)
+                if (dishTurnSetting == null)
                 {
                     return false;
                 }
 
                 // The comparison is ordinal and case-sensitive, so a value with padding such as "
                 // 1" does not turn the setting on.
-                return ("1".Equals(isDishTurnForced.Valore));
+                return ("1".Equals(dishTurnSetting.Valore));
             }
         }
 

@@ -130,7 +130,7 @@ namespace CalviLor.Service
                     var variationOrderItems = orderItems.Where(orderItem => true.Equals(orderItem.variazione));
                     var compositionOrderItems = orderItems.Where(orderItem => orderItem.idRigaMaster_Mezza.HasValue);
 
-                    var response = new ServiceResponse<Order>
+                    return new ServiceResponse<Order>
                     {
                         Status = ServiceResponseStatus.Ok,
                         Message = new Order
@@ -165,8 +165,6 @@ namespace CalviLor.Service
                             .ToList()
                         }
                     };
-
-                    return response;
                 }
             }
         }
@@ -191,7 +189,7 @@ namespace CalviLor.Service
                 var variationOrderItems = orderItems.Where(orderItem => true.Equals(orderItem.variazione));
                 var compositionOrderItems = orderItems.Where(orderItem => orderItem.idRigaMaster_Mezza.HasValue);
 
-                var response = new ServiceResponse<Order>
+                return new ServiceResponse<Order>
                 {
                     Status = ServiceResponseStatus.Ok,
                     Message = new Order
@@ -225,8 +223,6 @@ namespace CalviLor.Service
                         .ToList()
                     }
                 };
-
-                return response;
             }
         }
 
@@ -283,8 +279,8 @@ namespace CalviLor.Service
 
                             if (orderData != null)
                             {
-                                orderId = orderData.Item1 ?? null;
-                                orderNumber = orderData.Item2 ?? null;
+                                orderId = orderData.Item1;
+                                orderNumber = orderData.Item2;
                             }
                         }
                             
@@ -493,9 +489,9 @@ namespace CalviLor.Service
                     int? roomId = null;
                     if (zoneId != null)
                     {
-                        using (var environment = new DataAccess.Environment.EnvironmentDal())
+                        using (var environmentDal = new DataAccess.Environment.EnvironmentDal())
                         {
-                            roomId = environment.GetRoomIdBy(zoneId.Value);
+                            roomId = environmentDal.GetRoomIdBy(zoneId.Value);
                         }
                     }
 
@@ -637,10 +633,10 @@ namespace CalviLor.Service
             OrderItemComposition output = null;
             int variationId = 0;
 
-            Func<DataAccess.Model.MenuDish, Boolean> func = (DataAccess.Model.MenuDish d) => d.idPietanza == orderItem.idArticolo;
-            Func<DataAccess.Model.MenuDish, Boolean> funcReap = (DataAccess.Model.MenuDish d) => d.isMenuGiorno == true;
+            Func<DataAccess.Model.MenuDish, Boolean> isOrderedDish = (DataAccess.Model.MenuDish d) => d.idPietanza == orderItem.idArticolo;
+            Func<DataAccess.Model.MenuDish, Boolean> isMenuOfTheDay = (DataAccess.Model.MenuDish d) => d.isMenuGiorno == true;
 
-            Func<DataAccess.Model.MenuDish, int?> conPrintFunct = (DataAccess.Model.MenuDish d) =>
+            Func<DataAccess.Model.MenuDish, int?> getConcorreAPrezzo = (DataAccess.Model.MenuDish d) =>
                 d == null ? 0 : d.nonConcorreAlConto == null ? 1 : d.nonConcorreAlConto == 1 ? 0 : 1;
 
             try
@@ -656,8 +652,8 @@ namespace CalviLor.Service
                     Price = orderItem.prezzo.GetValueOrDefault(),
                     MenuId = orderItem.idListino,
                     Code = orderItem.codiceRiga,
-                    ConcorreAPrezzo = dishes.Where(func).DefaultIfEmpty().Select(conPrintFunct).Single(),
-                    RepresentMenu = dishes.Where(func).Select(funcReap) != null && dishes.Where(func).Select(funcReap).Count() != 0 && dishes.Where(func).Select(funcReap).Single(),
+                    ConcorreAPrezzo = dishes.Where(isOrderedDish).DefaultIfEmpty().Select(getConcorreAPrezzo).Single(),
+                    RepresentMenu = dishes.Where(isOrderedDish).Select(isMenuOfTheDay) != null && dishes.Where(isOrderedDish).Select(isMenuOfTheDay).Count() != 0 && dishes.Where(isOrderedDish).Select(isMenuOfTheDay).Single(),
                     FractionalQuantity = (orderItem.qta_Mezza == null ? 1 : orderItem.qta_Mezza).Value,
 
 
@@ -707,7 +703,7 @@ namespace CalviLor.Service
         {
             var variationId = 0;
 
-                var output = new OrderItemComposition
+                return new OrderItemComposition
                 {
                 CategoryId = orderItem.cat,
                     DishId = orderItem.idArticolo,
@@ -741,8 +737,6 @@ namespace CalviLor.Service
                             })
                             .ToList()
                 };
-
-            return output;
         }
 
         private List<DataAccess.Model.OrderItem> GetOrderItems(Order order, int? orderId, int? orderNumber, Guid? chiaveSessioneOperazioniTavolo, DeliveryType? deliveryType, int? roomId, Func<int> orderItemIdGenerator)

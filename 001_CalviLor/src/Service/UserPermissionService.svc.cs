@@ -27,7 +27,7 @@ namespace CalviLor.Service
         /// Restituisce le autorizzazioni dell'utente corrente
         /// </summary>
         /// <returns>Elenco delle autorizzazioni</returns>
-        public ServiceResponse<System.Collections.Generic.List<Permission>> GetCurrentUserPermissions()
+        public ServiceResponse<List<Permission>> GetCurrentUserPermissions()
         {
             try
             {
@@ -37,16 +37,16 @@ namespace CalviLor.Service
                 int userId = GetUserId();
                 using (IUserDal userDal = new UserDal())
                 {
-                    return new ServiceResponse<System.Collections.Generic.List<Permission>>
+                    return new ServiceResponse<List<Permission>>
                     {
                         Status = ServiceResponseStatus.Ok,
-                        Message = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(userDal.GetAuthorizationFor(userId), auth => new Permission {OperationCode = auth.OperationCode, Permitted = auth.Authorized}))
+                        Message = userDal.GetAuthorizationFor(userId).Select(auth => new Permission {OperationCode = auth.OperationCode, Permitted = auth.Authorized}).ToList()
                     };
                 }
             }
             catch (Exception exc)
             {
-                throw new System.Exception("Errore durante il recupero delle autorizzazioni", exc);
+                throw new Exception("Errore durante il recupero delle autorizzazioni", exc);
             }
         }
 
@@ -54,7 +54,7 @@ namespace CalviLor.Service
         /// Asks the generator for exactly one password of the given length and returns that single
         /// item.
         /// </summary>
-        private static System.String GeneratePassword(System.Int32 length)
+        private static string GeneratePassword(int length)
         {
             HumanReadablePasswordGenerator passwordGenerator = new HumanReadablePasswordGenerator();
             passwordGenerator.GeneratePasswords(1, length);
@@ -66,13 +66,13 @@ namespace CalviLor.Service
         /// setting serves every language; the model exposes user, password and applicationName to
         /// the template.
         /// </summary>
-        private System.String GenerateRegistrationMailView(System.String language, System.String template, global::CalviLor.DataAccess.Model.User user, System.String password)
+        private string GenerateRegistrationMailView(string language, string template, global::CalviLor.DataAccess.Model.User user, string password)
         {
-            System.String templatePath = System.String.Format(template, language);
-            System.String applicationName = ConfigurationManager.AppSettings["userRegistration.registrationMail.applicationName"];
+            string templatePath = string.Format(template, language);
+            string applicationName = ConfigurationManager.AppSettings["userRegistration.registrationMail.applicationName"];
 
             var templateEngine = new TemplateEngine.TemplateEngine();
-            System.Collections.Generic.Dictionary<System.String, System.Object> model = new System.Collections.Generic.Dictionary<System.String, System.Object>();
+            Dictionary<string, object> model = new Dictionary<string, object>();
             model.Add("user", user);
             model.Add("password", password);
             model.Add("applicationName", applicationName);
@@ -83,12 +83,12 @@ namespace CalviLor.Service
         /// <summary>
         /// Same scheme as the registration mail, but the template only sees the password.
         /// </summary>
-        private System.String GeneratePasswordRecoveryMailView(System.String language, System.String template, System.String password)
+        private string GeneratePasswordRecoveryMailView(string language, string template, string password)
         {
-            System.String templatePath = System.String.Format(template, language);
+            string templatePath = string.Format(template, language);
 
             var templateEngine = new TemplateEngine.TemplateEngine();
-            System.Collections.Generic.Dictionary<System.String, System.Object> model = new System.Collections.Generic.Dictionary<System.String, System.Object>();
+            Dictionary<string, object> model = new Dictionary<string, object>();
             model.Add("password", password);
 
             return templateEngine.Render(templatePath, model);
@@ -98,17 +98,17 @@ namespace CalviLor.Service
         /// Renders the plain-text and the HTML body from two separate templates and sends both in
         /// the same mail.
         /// </summary>
-        private void SendRegistrationMail(System.String language, System.String address, System.String password, global::CalviLor.DataAccess.Model.User user) {
-            System.String textContent = GenerateRegistrationMailView(language, ConfigurationManager.AppSettings["userRegistration.registrationMail.template_plain_text"], user, password);
-            System.String htmlContent = GenerateRegistrationMailView(language, ConfigurationManager.AppSettings["userRegistration.registrationMail.template_html"], user, password);
+        private void SendRegistrationMail(string language, string address, string password, global::CalviLor.DataAccess.Model.User user) {
+            string textContent = GenerateRegistrationMailView(language, ConfigurationManager.AppSettings["userRegistration.registrationMail.template_plain_text"], user, password);
+            string htmlContent = GenerateRegistrationMailView(language, ConfigurationManager.AppSettings["userRegistration.registrationMail.template_html"], user, password);
 
             SendMail(ConfigurationManager.AppSettings["userRegistration.registrationMail.from"], address, ConfigurationManager.AppSettings["userRegistration.registrationMail.subject"], textContent, htmlContent);
         }
 
-        private void SendPasswordRecoveryMail(System.String language, System.String address, System.String password)
+        private void SendPasswordRecoveryMail(string language, string address, string password)
         {
-            System.String textContent = GeneratePasswordRecoveryMailView(language, ConfigurationManager.AppSettings["passwordRecovery.recoveryMail.template_plain_text"], password);
-            System.String htmlContent = GeneratePasswordRecoveryMailView(language, ConfigurationManager.AppSettings["passwordRecovery.recoveryMail.template_html"], password);
+            string textContent = GeneratePasswordRecoveryMailView(language, ConfigurationManager.AppSettings["passwordRecovery.recoveryMail.template_plain_text"], password);
+            string htmlContent = GeneratePasswordRecoveryMailView(language, ConfigurationManager.AppSettings["passwordRecovery.recoveryMail.template_html"], password);
 
             SendMail(ConfigurationManager.AppSettings["passwordRecovery.recoveryMail.from"], address, ConfigurationManager.AppSettings["passwordRecovery.recoveryMail.subject"], textContent, htmlContent);
         }
@@ -117,7 +117,7 @@ namespace CalviLor.Service
         /// All SMTP settings are read from configuration on every send; a missing or malformed
         /// smtp.port or smtp.useSsl makes Parse throw before anything is sent.
         /// </summary>
-        private void SendMail(System.String from, System.String recipient, System.String subject, System.String plainTextContent, System.String htmlContent)
+        private void SendMail(string from, string recipient, string subject, string plainTextContent, string htmlContent)
         {
             MailHelper.SendMail(from,
                                 recipient,
@@ -125,10 +125,10 @@ namespace CalviLor.Service
                                 plainTextContent,
                                 htmlContent,
                                 ConfigurationManager.AppSettings["smtp.host"],
-                                System.Int32.Parse(ConfigurationManager.AppSettings["smtp.port"]),
+                                int.Parse(ConfigurationManager.AppSettings["smtp.port"]),
                                 ConfigurationManager.AppSettings["smtp.credentials.username"],
                                 ConfigurationManager.AppSettings["smtp.credentials.password"],
-                                System.Boolean.Parse(ConfigurationManager.AppSettings["smtp.useSsl"]));
+                                bool.Parse(ConfigurationManager.AppSettings["smtp.useSsl"]));
         }
     }
 }

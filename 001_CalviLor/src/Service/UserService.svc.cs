@@ -20,14 +20,13 @@ namespace CalviLor.Service
             {
                 // ToList forces the query to run while the DAL is still open, so the response
                 // holds a finished list.
-                var usernames = new ServiceResponse<List<string>>
+                return new ServiceResponse<List<string>>
                 {
                     Status = ServiceResponseStatus.Ok,
                     Message = userDal.GetUsers()
                                     .Select(user => user.Nome)
                                     .ToList()
                 };
-                return usernames;
             }
         }
 
@@ -39,14 +38,13 @@ namespace CalviLor.Service
         {
             using (IUserDal userDal = new UserDal())
             {
-                var usernames = new ServiceResponse<List<string>>
+                return new ServiceResponse<List<string>>
                 {
                     Status = ServiceResponseStatus.Ok,
                     Message = userDal.GetUsers(false)
                                     .Select(user => user.Nome)
                                     .ToList()
                 };
-                return usernames;
             }
         }
 
@@ -56,12 +54,12 @@ namespace CalviLor.Service
             {
                 // GroupBy is deferred, so the query runs only at the ToList calls below. Those
                 // calls must stay inside this using block, before the DAL is disposed.
-                var addresses = addressDal.Get()
+                var addressesByCity = addressDal.Get()
                      .GroupBy((address) => address.Citta);
-                var cities = new ServiceResponse<List<City>>
+                return new ServiceResponse<List<City>>
                 {
                     Status = ServiceResponseStatus.Ok,
-                    Message = addresses.Select((city) => new City() {
+                    Message = addressesByCity.Select((city) => new City() {
                         Name = city.Key,
                         Addresses = city.Select((address) => new DTO.User.Address() { 
                             Id = address.idIndirizzo,
@@ -69,7 +67,6 @@ namespace CalviLor.Service
                         }).ToList()
                     }).ToList()
                 };
-                return cities;
             }
         }
 

@@ -19,14 +19,14 @@ namespace CalviLor.Service
         /// The service version is the product version of the running assembly's file; the client
         /// version is read from configuration and is null when the setting is missing.
         /// </summary>
-        public ServiceResponse<System.Collections.Generic.Dictionary<System.String, System.String>> GetVersions()
+        public ServiceResponse<Dictionary<string, string>> GetVersions()
         {
-            System.Collections.Generic.Dictionary<System.String, System.String> versions = new System.Collections.Generic.Dictionary<System.String, System.String>();
+            Dictionary<string, string> versions = new Dictionary<string, string>();
             // Each key is added once, so the dictionary always holds exactly service and client.
-            versions.Add("service", FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductVersion.ToString());
+            versions.Add("service", FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductVersion);
             versions.Add("client", ConfigurationManager.AppSettings["clientVersion"]);
 
-            return new ServiceResponse<System.Collections.Generic.Dictionary<System.String, System.String>>
+            return new ServiceResponse<Dictionary<string, string>>
             {
                 Status = ServiceResponseStatus.Ok,
                 Message = versions,

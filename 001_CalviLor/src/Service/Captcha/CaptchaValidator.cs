@@ -16,8 +16,8 @@ namespace CalviLor.Service.Captcha
             {
                 // A solved captcha is good for one validation only.
                 context.Session.Remove("captcha_answer");
-                var captchaToBePersisted = PersistSessionValidation(context.Session.SessionID);
-                context.Response.Write(captchaToBePersisted);
+                var persistedCaptcha = PersistSessionValidation(context.Session.SessionID);
+                context.Response.Write(persistedCaptcha);
                 context.Response.StatusCode = 200;
             }
             else

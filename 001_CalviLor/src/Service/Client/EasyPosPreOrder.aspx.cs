@@ -30,13 +30,13 @@ namespace CalviLor.Service.Client
             log.Info("goind to analyze this.Context");
             // The page's own context is logged apart from HttpContext.Current so both can be
             // compared.
-            var context2 = this.Context;
-            var request2 = context2 == null ? null : context2.Request;
-            var userAgent2 = request2 == null ? null : request2.UserAgent;
+            var pageContext = this.Context;
+            var pageRequest = pageContext == null ? null : pageContext.Request;
+            var pageUserAgent = pageRequest == null ? null : pageRequest.UserAgent;
             log.Info("this.Context analyzed");
-            log.Info("this.Context = " + (context2 == null ? "NULL" : context2.ToString()));
-            log.Info("this.Context.Request = " + (request2 == null ? "NULL" : request2.ToString()));
-            log.Info("this.Context.Request.UserAgent = " + (userAgent2 == null ? "NULL" : userAgent2));
+            log.Info("this.Context = " + (pageContext == null ? "NULL" : pageContext.ToString()));
+            log.Info("this.Context.Request = " + (pageRequest == null ? "NULL" : pageRequest.ToString()));
+            log.Info("this.Context.Request.UserAgent = " + (pageUserAgent == null ? "NULL" : pageUserAgent));
         }
     }
 }

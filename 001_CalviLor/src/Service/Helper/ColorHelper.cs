@@ -21,7 +21,7 @@ namespace CalviLor.Service.Helper
         /// <returns>La stringa HTML</returns>
         public static string ToHTMLColor(Int32 color)
         {
-            return System.Drawing.ColorTranslator.ToHtml(System.Drawing.ColorTranslator.FromOle((Int32) color));
+            return System.Drawing.ColorTranslator.ToHtml(System.Drawing.ColorTranslator.FromOle(color));
         } 
     }
 }

@@ -16,44 +16,44 @@ namespace CalviLor.Service.Logging
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(LoggableOperationInvoker).Name);
         private IOperationInvoker originalInvoker;
-        private System.String messageToLog;
+        private string messageToLog;
 
-        public LoggableOperationInvoker(IOperationInvoker originalInvoker, System.String messageToLog)
+        public LoggableOperationInvoker(IOperationInvoker originalInvoker, string messageToLog)
         {
             this.originalInvoker = originalInvoker;
             // An empty or null message falls back to a fixed text.
-            this.messageToLog = System.String.IsNullOrEmpty(messageToLog) ? "Operation invoked" : messageToLog;
+            this.messageToLog = string.IsNullOrEmpty(messageToLog) ? "Operation invoked" : messageToLog;
         }
 
-        public System.Object[] AllocateInputs()
+        public object[] AllocateInputs()
         {
             return this.originalInvoker.AllocateInputs();
         }
 
-        public System.Object Invoke(System.Object instance, System.Object[] inputs, out System.Object[] outputs)
+        public object Invoke(object instance, object[] inputs, out object[] outputs)
         {
-            System.String userAgent = GetUserAgent();
-            System.Nullable<System.Int64> userId = GetUserId();
+            string userAgent = GetUserAgent();
+            long? userId = GetUserId();
 
             try
             {
                 // The message is used as a format string with the operation inputs, so
                 // placeholders like {0} are filled with the arguments and a placeholder past the
                 // input count makes Format throw before the operation runs.
-                log.InfoFormat("UserId: {0}, User-agent: {1}, Message: {2}", userId == null ? "-" : userId.ToString(), userAgent, System.String.Format(this.messageToLog, inputs));
+                log.InfoFormat("UserId: {0}, User-agent: {1}, Message: {2}", userId == null ? "-" : userId.ToString(), userAgent, string.Format(this.messageToLog, inputs));
                 return this.originalInvoker.Invoke(instance, inputs, out outputs);
             }
-            catch (System.Exception exc)
+            catch (Exception exc)
             {
                 log.Error("Error during service operation", exc);
                 throw;
             }
         }
 
-        public System.IAsyncResult InvokeBegin(System.Object instance, System.Object[] inputs, System.AsyncCallback callback, System.Object state)
+        public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
         {
-            System.String userAgent = GetUserAgent();
-            System.Nullable<System.Int64> userId = GetUserId();
+            string userAgent = GetUserAgent();
+            long? userId = GetUserId();
 
             try
             {
@@ -62,36 +62,36 @@ namespace CalviLor.Service.Logging
                 log.InfoFormat("UserId: {0}, User-agent: {1}, Message: (Begin) {2}", userId == null ? "-" : userId.ToString(), userAgent, this.messageToLog);
                 return this.originalInvoker.InvokeBegin(instance, inputs, callback, state);
             }
-            catch (System.Exception exc)
+            catch (Exception exc)
             {
                 log.Error("Error during service operation", exc);
                 throw;
             }
         }
 
-        public System.Object InvokeEnd(System.Object instance, out System.Object[] outputs, System.IAsyncResult result)
+        public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
         {
-            System.String userAgent = GetUserAgent();
-            System.Nullable<System.Int64> userId = GetUserId();
+            string userAgent = GetUserAgent();
+            long? userId = GetUserId();
 
             try
             {
                 log.InfoFormat("UserId: {0}, User-agent: {1}, Message: (End) {2}", userId == null ? "-" : userId.ToString(), userAgent, this.messageToLog);
                 return this.originalInvoker.InvokeEnd(instance, out outputs, result);
             }
-            catch (System.Exception exc)
+            catch (Exception exc)
             {
                 log.Error("Error during service operation", exc);
                 throw;
             }
         }
 
-        public System.Boolean IsSynchronous
+        public bool IsSynchronous
         {
             get { return this.originalInvoker.IsSynchronous; }
         }
 
-        private System.String GetUserAgent()
+        private string GetUserAgent()
         {
             return WebOperationContext.Current.IncomingRequest.UserAgent;
         }
@@ -100,7 +100,7 @@ namespace CalviLor.Service.Logging
         /// Returns null for calls with no security context and for principals whose name is not a
         /// non-zero number.
         /// </summary>
-        private System.Nullable<System.Int64> GetUserId()
+        private long? GetUserId()
         {
             if (OperationContext.Current.ServiceSecurityContext == null)
             {
@@ -110,10 +110,10 @@ namespace CalviLor.Service.Logging
             {
                 OAuthPrincipal principal = OperationContext.Current.ServiceSecurityContext.AuthorizationContext.Properties["Principal"] as OAuthPrincipal;
                 /* L'unico elemento che identifica l'utente consumer all'interno dell'utenza, e' il suo id, memorizzato dentro come nome utente. */
-                System.Int64 id = 0;
+                long id = 0;
                 // On a failed parse TryParse leaves the id at 0, which the check below treats as
                 // no user.
-                System.Int64.TryParse(principal.Identity.Name, out id);
+                long.TryParse(principal.Identity.Name, out id);
                 if (!id.Equals(0))
                 {
                     return id;

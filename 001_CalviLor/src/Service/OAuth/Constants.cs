@@ -41,14 +41,13 @@ namespace CalviLor.Service.OAuth
         {
             get
             {
-                ServiceProviderDescription description = new ServiceProviderDescription
+                return new ServiceProviderDescription
                 {
                     AccessTokenEndpoint = new MessageReceivingEndpoint(new Uri(WebRootUrl, "/OAuth.ashx"), HttpDeliveryMethods.GetRequest),
                     RequestTokenEndpoint = new MessageReceivingEndpoint(new Uri(WebRootUrl, "/OAuth.ashx"), HttpDeliveryMethods.GetRequest),
                     UserAuthorizationEndpoint = new MessageReceivingEndpoint(new Uri(WebRootUrl, "/OAuth.ashx"), HttpDeliveryMethods.GetRequest),
                     TamperProtectionElements = new ITamperProtectionChannelBindingElement[] { new HmacSha1SigningBindingElement() },
                 };
-                return description;
             }
         }
 

@@ -46,10 +46,10 @@ namespace CalviLor.Service.OAuth
                     // AuthorizeRequestToken is called for it.
                     OAuthContext.PendingOAuthAuthorization = requestAuth;
                 }
-                catch (Exception e1)
+                catch (Exception e)
                 {
                     log.Error("OAuth(.ashx).ProcessRequest ERRORE IN OAuthContext.PendingOAuthAuthorization = requestAuth;");
-                    log.Error(e1);
+                    log.Error(e);
                 }
                 // Answers 200 with no body even if storing the request failed, since that failure
                 // is only logged.

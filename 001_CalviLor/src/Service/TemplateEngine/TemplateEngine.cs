@@ -23,12 +23,12 @@ namespace CalviLor.Service.TemplateEngine
         /// Parsed templates are shared by every instance and kept for the life of the process,
         /// keyed by full path, so a changed template file is not reread until restart.
         /// </summary>
-        private static ConcurrentDictionary<System.String, Template> templatesCache = new ConcurrentDictionary<System.String, NVelocity.Template>();
-        public System.String Render(System.String templatePath, System.Collections.Generic.Dictionary<System.String, System.Object> model)
+        private static ConcurrentDictionary<string, Template> templatesCache = new ConcurrentDictionary<string, Template>();
+        public string Render(string templatePath, Dictionary<string, object> model)
         {
             // TemplatesPath must be set before the first render, since every template path is
             // resolved under it.
-            System.String fullPath = Path.Combine(TemplatesPath, templatePath);
+            string fullPath = Path.Combine(TemplatesPath, templatePath);
 
             if (log.IsInfoEnabled)
             {
@@ -36,21 +36,21 @@ namespace CalviLor.Service.TemplateEngine
             }
 
             VelocityContext context = new VelocityContext();
-            foreach (System.String propertyName in model.Keys)
+            foreach (string propertyName in model.Keys)
             {
                 context.Put(propertyName, model[propertyName]);
             }
 
             Template template = GetTemplate(fullPath);
 
-            using (var sw = new StringWriter())
+            using (var writer = new StringWriter())
             {
-                template.Merge(context, sw);              
-                return sw.ToString();
+                template.Merge(context, writer);              
+                return writer.ToString();
             }
         }
 
-        private Template GetTemplate(System.String templatePath)
+        private Template GetTemplate(string templatePath)
         {
             // Two concurrent first requests can both miss and parse the same file; TryAdd then
             // keeps the first and the other parsed copy is just returned without being cached.
@@ -67,7 +67,7 @@ namespace CalviLor.Service.TemplateEngine
 
             // Parsing goes through the shared runtime, so InitializeEngine must have run before
             // the first uncached template is read.
-            SimpleNode node = NVelocity.Runtime.RuntimeSingleton.RuntimeServices.parse(reader, templatePath);
+            SimpleNode node = RuntimeSingleton.RuntimeServices.parse(reader, templatePath);
             Template template = new Template();
             template.RuntimeServices = RuntimeSingleton.RuntimeServices;
             template.Data = node;
@@ -88,7 +88,7 @@ namespace CalviLor.Service.TemplateEngine
         /// Routes the engine's own logging to this class's logger before initializing from the
         /// configuration file.
         /// </summary>
-        public static void InitializeEngine(System.String configurationFile)
+        public static void InitializeEngine(string configurationFile)
         {
             if (log.IsInfoEnabled)
             {
@@ -99,6 +99,6 @@ namespace CalviLor.Service.TemplateEngine
             Velocity.Init(configurationFile);
         }
 
-        public static System.String TemplatesPath { get; set; }
+        public static string TemplatesPath { get; set; }
     }
 }

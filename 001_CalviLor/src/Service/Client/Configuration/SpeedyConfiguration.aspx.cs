@@ -46,27 +46,27 @@ namespace CalviLor.Service.Client.Configuration
       txtOggettoEMailRecuperoPassword.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_RECUPERO_PASSWORD_EMAIL_DI_CONFERMA_OGGETTO, recoveryMailSubjectDefaultValue);
 
 
-      var stmpServerDefaultValue = ConfigurationManager.AppSettings["smtp.host"]; 
-      txtNomeServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_INDIRIZZO_SERVER, stmpServerDefaultValue);
+      var smtpServerDefaultValue = ConfigurationManager.AppSettings["smtp.host"]; 
+      txtNomeServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_INDIRIZZO_SERVER, smtpServerDefaultValue);
 
-      var stmpPortDefaultValue = ConfigurationManager.AppSettings["smtp.port"];
-      txtPortaServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_PORTA_SERVER, stmpPortDefaultValue);
+      var smtpPortDefaultValue = ConfigurationManager.AppSettings["smtp.port"];
+      txtPortaServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_PORTA_SERVER, smtpPortDefaultValue);
 
-      var stmpUsernameDefaultValue = ConfigurationManager.AppSettings["smtp.credentials.username"];
-      txtNomeUtenteServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_NOME_UTENTE, stmpUsernameDefaultValue);
+      var smtpUsernameDefaultValue = ConfigurationManager.AppSettings["smtp.credentials.username"];
+      txtNomeUtenteServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_NOME_UTENTE, smtpUsernameDefaultValue);
 
-      var stmpPasswordDefaultValue = ConfigurationManager.AppSettings["smtp.credentials.password"];
-      txtPasswordServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_PASSWORD, stmpPasswordDefaultValue);
+      var smtpPasswordDefaultValue = ConfigurationManager.AppSettings["smtp.credentials.password"];
+      txtPasswordServerInvioEMail.Value = CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_PASSWORD, smtpPasswordDefaultValue);
 
       // Boolean.Parse throws on a missing value or on anything but "true"/"false" in any case.
       // Defaults go to the store as bool.ToString() ("True"/"False"), which Parse reads back.
-      var stmpUseSslDefaultValue = Boolean.Parse(ConfigurationManager.AppSettings["smtp.useSsl"]);
-      chkUsaSslInvioEMail.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_SSL_ATTIVO, stmpUseSslDefaultValue.ToString()));
+      var smtpUseSslDefaultValue = Boolean.Parse(ConfigurationManager.AppSettings["smtp.useSsl"]);
+      chkUsaSslInvioEMail.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_INVIO_EMAIL_SSL_ATTIVO, smtpUseSslDefaultValue.ToString()));
  
        // Path.Combine with a single argument returns it unchanged; MapPath turns the configured
        // folder into a physical path.
-       string themesConfigurationFolder = Path.Combine(HttpContext.Current.Server.MapPath(ConfigurationManager.AppSettings["configurationFolder"]));
-       string jsonFilePath = Path.Combine(themesConfigurationFolder, "release.json");
+       string configurationFolder = Path.Combine(HttpContext.Current.Server.MapPath(ConfigurationManager.AppSettings["configurationFolder"]));
+       string jsonFilePath = Path.Combine(configurationFolder, "release.json");
 
        // ReadAllLines throws when the file is missing, which stops the whole load.
        string[] jsonRows = System.IO.File.ReadAllLines(jsonFilePath);
@@ -80,10 +80,10 @@ namespace CalviLor.Service.Client.Configuration
           pageParams = JObject.Parse(json);
 
         }
-        catch (Exception exe)
+        catch (Exception ex)
         {
           /// c'e' stato un errore nella lettura del file json => lancia l'eccezione
-          throw exe;
+          throw ex;
         }
 
       // pageParams is dynamic, so each assignment converts the JSON token at run time. A missing
@@ -105,8 +105,8 @@ namespace CalviLor.Service.Client.Configuration
 
       // The file flag says one phone number is enough, while the checkbox means both are required,
       // so the default is negated here. The save stores the checkbox state as it is.
-      var bothTelphoneNumberMandatoryDefaultValue = !(Boolean)pageParams.userCouldProvideAtLeastOneTelephonicContact;
-      chkBothPhoneNumberMandatory.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_REGISTRAZIONE_OBBLIGATORI_DUE_NUMERI_TELEFONO, bothTelphoneNumberMandatoryDefaultValue.ToString()));
+      var bothTelephoneNumberMandatoryDefaultValue = !(Boolean)pageParams.userCouldProvideAtLeastOneTelephonicContact;
+      chkBothPhoneNumberMandatory.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.CLIENT_REGISTRAZIONE_OBBLIGATORI_DUE_NUMERI_TELEFONO, bothTelephoneNumberMandatoryDefaultValue.ToString()));
 
       bool useCAPTCHADefaultValue = pageParams.ensureUserIsHuman;
       chkUseCAPTCHA.Checked = Boolean.Parse(CachedSettingsStore.GetSettingValue(SettingsLibrary.SERVER_E_CLIENT_REGISTRAZIONE_UTENTE_USA_CAPTCHA, useCAPTCHADefaultValue.ToString()));
@@ -119,8 +119,8 @@ namespace CalviLor.Service.Client.Configuration
 
 
       // DEFAULT STANDARD THEME
-      string themesDefaultConfigurationFolder = HttpContext.Current.Server.MapPath(Path.Combine(ConfigurationManager.AppSettings["themesFolder"], "default", "configuration/release.json"));
-      string[] htmlDefaultRows = System.IO.File.ReadAllLines(themesDefaultConfigurationFolder);
+      string themesDefaultConfigurationFile = HttpContext.Current.Server.MapPath(Path.Combine(ConfigurationManager.AppSettings["themesFolder"], "default", "configuration/release.json"));
+      string[] htmlDefaultRows = System.IO.File.ReadAllLines(themesDefaultConfigurationFile);
       string htmlDefaultJson = CleanJson(htmlDefaultRows);
       dynamic htmlDefaultPageParams = null;
 
@@ -130,10 +130,10 @@ namespace CalviLor.Service.Client.Configuration
         htmlDefaultPageParams = JObject.Parse(htmlDefaultJson);
 
       }
-      catch (Exception exe)
+      catch (Exception ex)
       {
         /// c'e' stato un errore nella lettura del file json => lancia l'eccezione
-        throw exe;
+        throw ex;
       }
 
       // Image options are kept per theme. The extra "default" argument ties these settings to the
@@ -154,8 +154,8 @@ namespace CalviLor.Service.Client.Configuration
 
 
       // DEFAULT IPHONE THEME
-      string themesDefault_iPhone_ConfigurationFolder = HttpContext.Current.Server.MapPath(Path.Combine(ConfigurationManager.AppSettings["themesFolder"], "default_iphone", "configuration/release.json"));
-      string[] html_iPhone_DefaultRows = System.IO.File.ReadAllLines(themesDefault_iPhone_ConfigurationFolder);
+      string themesDefault_iPhone_ConfigurationFile = HttpContext.Current.Server.MapPath(Path.Combine(ConfigurationManager.AppSettings["themesFolder"], "default_iphone", "configuration/release.json"));
+      string[] html_iPhone_DefaultRows = System.IO.File.ReadAllLines(themesDefault_iPhone_ConfigurationFile);
       string html_iPhone_DefaultJson = CleanJson(html_iPhone_DefaultRows);
       dynamic html_iPhone_DefaultPageParams = null;
 
@@ -165,10 +165,10 @@ namespace CalviLor.Service.Client.Configuration
         html_iPhone_DefaultPageParams = JObject.Parse(html_iPhone_DefaultJson);
 
       }
-      catch (Exception exe)
+      catch (Exception ex)
       {
         /// c'e' stato un errore nella lettura del file json => lancia l'eccezione
-        throw exe;
+        throw ex;
       }
 
       bool showImagesInOrderReview_MobileDefaultValue = html_iPhone_DefaultPageParams.showImagesInOrderList;
