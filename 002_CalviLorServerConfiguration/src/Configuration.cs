@@ -65,17 +65,17 @@ namespace CalviLor.ServerConfiguration
                 //Read from backup file first.
                 System.Configuration.Configuration oConfigFile = ConfigurationManager.OpenExeConfiguration(
                     configurationFilePath);
-                string sConfigurationFilePath1 = oConfigFile.FilePath;
+                string sConfigurationFilePath = oConfigFile.FilePath;
 
-                if (isReadBackupFirst && !string.IsNullOrEmpty(sConfigurationFilePath1))
+                if (isReadBackupFirst && !string.IsNullOrEmpty(sConfigurationFilePath))
                 {
                     // The backup name puts "_" before the file name in the same folder, e.g.
                     // "C:\App\Server.exe.config" becomes "C:\App\_Server.exe.config"; this must
                     // match the name CreateBackupFile writes.
-                    int iPosition = sConfigurationFilePath1.LastIndexOf(Path.DirectorySeparatorChar) + 1;
-                    sConfigurationFilePath1 = sConfigurationFilePath1.Insert(iPosition, "_");
+                    int iPosition = sConfigurationFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                    sConfigurationFilePath = sConfigurationFilePath.Insert(iPosition, "_");
                     oConfigFile = ConfigurationManager.OpenMappedExeConfiguration(
-                        new ExeConfigurationFileMap { ExeConfigFilename = sConfigurationFilePath1 }, 
+                        new ExeConfigurationFileMap { ExeConfigFilename = sConfigurationFilePath }, 
                         ConfigurationUserLevel.None);
                     // Without a backup on disk, the program's own config file is read instead.
                     if (string.IsNullOrEmpty(oConfigFile.FilePath) || !File.Exists(oConfigFile.FilePath))
@@ -88,7 +88,7 @@ namespace CalviLor.ServerConfiguration
                     oConfigFile.AppSettings.Settings[property.GetStringValue()];
 
                 // Returns null when the key is absent from the chosen file.
-                return oConfiguration == null ? null : oConfiguration.Value.ToString();
+                return oConfiguration == null ? null : oConfiguration.Value;
             }
             else
             {
