@@ -10,7 +10,7 @@ namespace CalviLor.Util.Drawing
         {
             using (EncoderParameters encoderParameters = new EncoderParameters(1))
             {
-                EncoderParameter compressionRatio = encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
+                EncoderParameter qualityParameter = encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
 
                 try
                 {
@@ -27,8 +27,8 @@ namespace CalviLor.Util.Drawing
                 }
                 finally
                 {
-                    if (compressionRatio != null)
-                        compressionRatio.Dispose();
+                    if (qualityParameter != null)
+                        qualityParameter.Dispose();
                 }
             }
 

@@ -9,18 +9,18 @@ namespace CalviLor.Util.Networking
     {
         public static Boolean IsPortFree(UInt16 port)
         {
-            Boolean trovata = true;
+            Boolean isFree = true;
             IPGlobalProperties ipGlobalProperties = IPGlobalProperties.GetIPGlobalProperties();
             IPEndPoint[] ipTCPEndPoints = ipGlobalProperties.GetActiveTcpListeners();
             foreach(IPEndPoint endPoint in ipTCPEndPoints)
             {
                 if(endPoint.Port == port)
                 {
-                    trovata = false;
+                    isFree = false;
                     break;
                 }
             }
-            return trovata;
+            return isFree;
         }
 
         public static UInt16 GetFreePort()

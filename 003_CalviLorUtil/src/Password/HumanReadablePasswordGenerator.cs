@@ -161,39 +161,39 @@ namespace CalviLor.Util.Password
 
         #endregion
 
-        public void GeneratePasswords(Int32 npw, Int32 pwl)
+        public void GeneratePasswords(Int32 numberOfPasswords, Int32 passwordLength)
         {
-            String curpw = "";
+            String password = "";
 
             using (RandomNumberGenerator r = new RNGCryptoServiceProvider())
             {
-                Int32 np = 0;
+                Int32 generated = 0;
 
-                Int64 rpf = 0;
+                Int64 randomWeight = 0;
                 Int64 sum;
 
-                Int32 prev;
+                Int32 k;
                 Int32 i, j;
 
                 Int64 total;
 
                 // Each call replaces the previous list.
                 fstringlist.Clear();
-                np = 0;
+                generated = 0;
 
-                while (np < npw)
+                while (generated < numberOfPasswords)
                 {
-                    curpw = "";
+                    password = "";
               
                     //---------------------------------------------
                     // First Chars
                     //---------------------------------------------
 
-                    rpf = (Int64)((NextDouble(r) * Sigma));
+                    randomWeight = (Int64)((NextDouble(r) * Sigma));
 
-                    // rpf lies in [0, Sigma). The first trigram whose running sum exceeds it is
+                    // randomWeight lies in [0, Sigma). The first trigram whose running sum exceeds it is
                     // chosen, so each trigram has chance weight/Sigma. For example, with weights 3
-                    // and 5 and rpf 4, the second is chosen. Setting the indices to 26 leaves all
+                    // and 5 and randomWeight 4, the second is chosen. Setting the indices to 26 leaves all
                     // three loops.
                     sum = 0;
 
@@ -201,56 +201,56 @@ namespace CalviLor.Util.Password
                     {
                         for (j = 0; j < 26; j++)
                         {
-                            for (prev = 0; prev < 26; prev++)
+                            for (k = 0; k < 26; k++)
                             {
-                                sum = sum + Get(i, j, prev);
-                                if (sum > rpf)
+                                sum = sum + Get(i, j, k);
+                                if (sum > randomWeight)
                                 {
-                                    curpw = curpw + "abcdefghijklmnopqrstuvwxyz"[i];
-                                    curpw = curpw + "abcdefghijklmnopqrstuvwxyz"[j];
-                                    curpw = curpw + "abcdefghijklmnopqrstuvwxyz"[prev];
+                                    password = password + "abcdefghijklmnopqrstuvwxyz"[i];
+                                    password = password + "abcdefghijklmnopqrstuvwxyz"[j];
+                                    password = password + "abcdefghijklmnopqrstuvwxyz"[k];
 
                                     i = 26;
                                     j = 26;
-                                    prev = 26;
+                                    k = 26;
                                 }
                             }
                         }
                     }
 
                     // Each further letter is drawn from the weights following the previous two.
-                    // The three-letter start is kept even when pwl is below 3.
-                    for (int v = 3; v < pwl; v++)
+                    // The three-letter start is kept even when passwordLength is below 3.
+                    for (int v = 3; v < passwordLength; v++)
                     {
-                        i = "abcdefghijklmnopqrstuvwxyz".IndexOf(curpw[v - 2]);
-                        j = "abcdefghijklmnopqrstuvwxyz".IndexOf(curpw[v - 1]);
+                        i = "abcdefghijklmnopqrstuvwxyz".IndexOf(password[v - 2]);
+                        j = "abcdefghijklmnopqrstuvwxyz".IndexOf(password[v - 1]);
 
                         sum = 0;
-                        for (prev = 0; prev < 26; prev++)
-                            sum = sum + Get(i, j, prev);
+                        for (k = 0; k < 26; k++)
+                            sum = sum + Get(i, j, k);
 
                         // A pair with no successors ends the password early, so it can be shorter
-                        // than pwl.
+                        // than passwordLength.
                         if (sum == 0) break;
 
-                        rpf = (Int64)((NextDouble(r) * sum));
+                        randomWeight = (Int64)((NextDouble(r) * sum));
                         
                         total = 0;
 
-                        for (prev = 0; prev < 26; prev++)
+                        for (k = 0; k < 26; k++)
                         {
-                            total = total + Get(i, j, prev);
-                            if (total > rpf)
+                            total = total + Get(i, j, k);
+                            if (total > randomWeight)
                             {
-                                curpw = curpw + "abcdefghijklmnopqrstuvwxyz"[prev];
-                                prev = 26;
+                                password = password + "abcdefghijklmnopqrstuvwxyz"[k];
+                                k = 26;
                             }
                         }
 
                     }
 
-                    fstringlist.Add(curpw);
-                    np++;
+                    fstringlist.Add(password);
+                    generated++;
                 }
             }
         }

@@ -60,15 +60,15 @@ namespace CalviLor.Util.SqlServer
                 Password = password
             }.ToString();
 
-            using (SqlConnection _connection = new SqlConnection(connectionString))
+            using (SqlConnection connection = new SqlConnection(connectionString))
             {
-                _connection.Open();
+                connection.Open();
 
-                SqlCommand comm = new SqlCommand("sp_databases", _connection);
-                comm.CommandType = CommandType.StoredProcedure;
+                SqlCommand command = new SqlCommand("sp_databases", connection);
+                command.CommandType = CommandType.StoredProcedure;
                 // CommandTimeout is in seconds: 60000 is about 16.7 hours.
-                comm.CommandTimeout = 60000;
-                using (var reader = comm.ExecuteReader())
+                command.CommandTimeout = 60000;
+                using (var reader = command.ExecuteReader())
                 {
                     while (reader.Read())
                     {
@@ -99,13 +99,13 @@ namespace CalviLor.Util.SqlServer
             {
                 String connectionString = BuildConnectionString(instance, username, password, database);
 
-                using (SqlConnection _connection = new SqlConnection(connectionString))
+                using (SqlConnection connection = new SqlConnection(connectionString))
                 {
-                    _connection.Open();
+                    connection.Open();
 
                     connected = true;
 
-                    _connection.Close();
+                    connection.Close();
                 }
             }
             catch
@@ -129,19 +129,19 @@ namespace CalviLor.Util.SqlServer
             {
                 String connectionString = BuildConnectionString(instance, username, password, database);
 
-                using (SqlConnection _connection = new SqlConnection(connectionString))
+                using (SqlConnection connection = new SqlConnection(connectionString))
                 {
-                    _connection.Open();
+                    connection.Open();
 
                     // Matches the first 8 characters of each script name exactly. The result is
                     // true only when exactly one row matches, so zero matches or duplicates give
                     // false.
-                    SqlCommand command = new SqlCommand("select count(NomeFileScript) from tabEsitiScriptsAggiornamentiDatabase where SUBSTRING(NomeFileScript,1,8 ) = @requiredDatabaseVersion", _connection);
+                    SqlCommand command = new SqlCommand("select count(NomeFileScript) from tabEsitiScriptsAggiornamentiDatabase where SUBSTRING(NomeFileScript,1,8 ) = @requiredDatabaseVersion", connection);
                     command.Parameters.AddWithValue("@requiredDatabaseVersion", requiredDatabaseVersion);
                     // COUNT returns an SQL int, so the boxed value unboxes as Int32.
                     var result = (int)command.ExecuteScalar();
 
-                    _connection.Close();
+                    connection.Close();
 
                     if (result == 1)
                         return true;
@@ -171,17 +171,17 @@ namespace CalviLor.Util.SqlServer
             {
                 String connectionString = BuildConnectionString(instance, username, password, database);
 
-                using (SqlConnection _connection = new SqlConnection(connectionString))
+                using (SqlConnection connection = new SqlConnection(connectionString))
                 {
-                    _connection.Open();
+                    connection.Open();
                     // If several rows match, the last one read wins. With no rows, queryResult
                     // stays empty, splits into one part and fails the 4-part check.
-                    using (SqlDataReader _dr = new SqlCommand("select Version from due_utils.ComponentsVersions where ComponentName = 'selvario.main.exe'", _connection).ExecuteReader())
-                        while (_dr.Read())
+                    using (SqlDataReader reader = new SqlCommand("select Version from due_utils.ComponentsVersions where ComponentName = 'selvario.main.exe'", connection).ExecuteReader())
+                        while (reader.Read())
                         {
-                            queryResult = _dr["Version"].ToString();
+                            queryResult = reader["Version"].ToString();
                         }
-                    _connection.Close();
+                    connection.Close();
 
                     string[] dueVersion = queryResult.Split(new char[] { '.' });
                     string[] clientVersionRange = clientVersion.Split(new char[] { '.' });
