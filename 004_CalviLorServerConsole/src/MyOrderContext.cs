@@ -19,7 +19,7 @@
       {                        
         // Registered before the server starts so that any exit path hides the icon and stops the
         // server.
-        ThreadExit += new EventHandler(MyOrderContext_ThreadExit);        
+        ThreadExit += MyOrderContext_ThreadExit;        
         InitializeNotifyIconContextMenu();
         // The menu must be filled before it is attached, and the icon shown loading before the
         // blocking server start.

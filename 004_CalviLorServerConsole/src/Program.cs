@@ -13,7 +13,7 @@
       static void Main()
       {
         // The mutex owned here must stay held for the whole message loop.
-        if (ApplicationSingleton.IsNotAnotherInscanceRunning())
+        if (ApplicationSingleton.IsNotAnotherInstanceRunning())
         {
           Application.Run(new MyOrderContext());
         }

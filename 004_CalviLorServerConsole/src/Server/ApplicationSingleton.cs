@@ -17,7 +17,7 @@
       /// </summary>
       private static FileStream lockFile;
 
-      public static bool IsNotAnotherInscanceRunning()
+      public static bool IsNotAnotherInstanceRunning()
       {
         // Zero timeout: returns false at once if another process holds it. An abandoned mutex
         // throws instead.

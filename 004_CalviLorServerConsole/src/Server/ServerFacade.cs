@@ -9,18 +9,16 @@
       {
         // Defaults used when a configured value is missing or does not parse.
         ushort serverPort = 8080;
-        int sessionTimeout = 20000;
-        // The result of this read is discarded.
-        Configuration.ReadConfigurationProperty(ConfigurationProperty.StartTimeout);
+        int startTimeout = 20000;
         ushort parsedPort;
         // A port outside 0 to 65535 or non-numeric text keeps the default 8080.
         if (ushort.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.Port), out parsedPort))
           serverPort = parsedPort;
         int parsedTimeout;
         if (int.TryParse(Configuration.ReadConfigurationProperty(ConfigurationProperty.StartTimeout), out parsedTimeout))
-          sessionTimeout = parsedTimeout;
+          startTimeout = parsedTimeout;
         // Returns false when the server fails to start, which shows the error icon.
-        return CalviLorApplication.Start(serverPort, sessionTimeout);
+        return CalviLorApplication.Start(serverPort, startTimeout);
       }
 
       public static void Stop()
