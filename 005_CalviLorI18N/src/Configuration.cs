@@ -12,7 +12,7 @@ namespace CalviLor.I18N
         private static String CACHE_KEY = "I18N_CONFIGURATION";
 
         private Dictionary<String, LanguageDefinition> languages;
-        private String DEFAULT_LANGUAGE_CODE;
+        private String defaultLanguageCode;
 
 
 
@@ -64,7 +64,7 @@ namespace CalviLor.I18N
             }
             // Stays null if the JSON has no such property, and then GetDefaultLanguage returns
             // null.
-            DEFAULT_LANGUAGE_CODE = jo.DEFAULT_LANGUAGE_CODE;
+            defaultLanguageCode = jo.DEFAULT_LANGUAGE_CODE;
             return this;
         }
 
@@ -90,7 +90,7 @@ namespace CalviLor.I18N
 
         public LanguageDefinition GetDefaultLanguage()
         {
-            return GetLanguage(DEFAULT_LANGUAGE_CODE);
+            return GetLanguage(defaultLanguageCode);
         }
         
         public class LanguageDefinition
