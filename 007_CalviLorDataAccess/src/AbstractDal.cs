@@ -104,17 +104,17 @@ namespace CalviLor.DataAccess
                 }
 
                 // Performs the stored procedure
-                SqlCommand sqlcmd = new SqlCommand(commandText, connection);
-                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlCommand command = new SqlCommand(commandText, connection);
+                command.CommandType = CommandType.StoredProcedure;
                 // The parameters are attached to this command, so the same SqlParameter objects
                 // cannot be added to another command while this one holds them.
-                using (sqlcmd)
+                using (command)
                 {
                     // Sets the parameters
-                    sqlcmd.Parameters.AddRange(parameters.ToArray());
+                    command.Parameters.AddRange(parameters.ToArray());
 
                     // Retrevies the datatable using the DataAdapter.
-                    using (SqlDataAdapter dataAdapter = new SqlDataAdapter(sqlcmd))
+                    using (SqlDataAdapter dataAdapter = new SqlDataAdapter(command))
                     {
                         dataAdapter.Fill(resultSet);
                     }

@@ -36,7 +36,7 @@ namespace CalviLor.DataAccess.Address
         public Model.Address Get(long addressId)
         {
             // Returns the first matching row, or null if none.
-            return DataContext.Addresses.Where(address => addressId.Equals((long)address.idIndirizzo)).FirstOrDefault();
+            return DataContext.Addresses.Where(address => addressId.Equals(address.idIndirizzo)).FirstOrDefault();
         }
 
         #endregion

@@ -16,7 +16,7 @@ namespace CalviLor.DataAccess.Delivery
         {
             int? deliveryId = null;
 
-            DateTime? deliveryLenght = null;
+            DateTime? deliveryLength = null;
             int? ponyId = null;
 
             if (pony != null)
@@ -25,13 +25,13 @@ namespace CalviLor.DataAccess.Delivery
                 {
                     // The courier's minutes are stored as a time of day on the base date
                     // 1899-12-30; for example 25 minutes becomes 00:25 and 75 minutes 01:15.
-                    deliveryLenght = new DateTime(1899, 12, 30).AddMinutes((int)pony.durataConsegna);
+                    deliveryLength = new DateTime(1899, 12, 30).AddMinutes((int)pony.durataConsegna);
                 }
             }
 
             if (pony != null)
             {
-                ponyId = (int)pony.idPony;
+                ponyId = pony.idPony;
             }
 
             // The id comes from a stored procedure before the insert; deliveryId.Value throws if
@@ -51,7 +51,7 @@ namespace CalviLor.DataAccess.Delivery
                     ragioneSociale = customerFullName,
                     oraInvio = DateTime.Now,
                     note = string.Empty,
-                    durataConsegna = deliveryLenght,
+                    durataConsegna = deliveryLength,
                     meter_durataSfornata = null,
                     meter_minutiConsegna = null,
                     meter_oraConsegna = deliveryTime.Hour,

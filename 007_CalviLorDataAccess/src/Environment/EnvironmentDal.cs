@@ -289,7 +289,7 @@ namespace CalviLor.DataAccess.Environment
         public void DeleteBooking(int bookingId)
         {
             var tableBooking = DataContext.TableBookings
-                .Where(_tableBooking => bookingId.Equals(_tableBooking.idPrenotazione))
+                .Where(booking => bookingId.Equals(booking.idPrenotazione))
                 .Single();
 
             DataContext.TableBookings.DeleteOnSubmit(tableBooking);

@@ -19,9 +19,9 @@ namespace CalviLor.DataAccess.Menu
                 // Read first: Mono's LINQ to SQL puts the nested list in the entity's place when one
                 // projection holds both, so each menu's dishes are queried afterwards.
                 .ToList()
-                .Select(dishesPage => new Tuple<PIZ_tabTestateStampaMenu, List<PIZ_tabDettaglioStampaMenu>>(
-                    dishesPage,
-                    DataContext.PIZ_tabDettaglioStampaMenu.Where(dish => dish.idTestata == dishesPage.idTestata).ToList()))
+                .Select(menuOfTheDay => new Tuple<PIZ_tabTestateStampaMenu, List<PIZ_tabDettaglioStampaMenu>>(
+                    menuOfTheDay,
+                    DataContext.PIZ_tabDettaglioStampaMenu.Where(dish => dish.idTestata == menuOfTheDay.idTestata).ToList()))
                 .ToList();
         }
 

@@ -34,8 +34,8 @@ namespace CalviLor.DataAccess.Message
         /// <summary>
         /// Returns the same Int32 type that Exist, GetContent and IsRead take as messageId.
         /// </summary>
-        Int32 Insert(MessageType messageType, Nullable<Int32> orderId, Nullable<Int32> roomId, Nullable<Int32> tabledId, Nullable<Int32> userId, String messageText, Boolean printAll);
-        Int32 Insert(DocumentType documentType, Nullable<Int32> orderId, Nullable<Int32> roomId, Nullable<Int32> tabledId, Nullable<Int32> userId);
+        Int32 Insert(MessageType messageType, Nullable<Int32> orderId, Nullable<Int32> roomId, Nullable<Int32> tableId, Nullable<Int32> userId, String messageText, Boolean printAll);
+        Int32 Insert(DocumentType documentType, Nullable<Int32> orderId, Nullable<Int32> roomId, Nullable<Int32> tableId, Nullable<Int32> userId);
         Boolean Exist(Int32 messageId);
         String GetContent(Int32 messageId);
         Boolean IsRead(Int32 messageId);

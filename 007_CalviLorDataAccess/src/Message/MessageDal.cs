@@ -17,14 +17,14 @@ namespace CalviLor.DataAccess.Message
         /// Returns the id the database gives the new message; printAll is stored in StampaCompleta
         /// as 1 or 0.
         /// </summary>
-        public int Insert(MessageType messageType, int? orderId, int? roomId, int? tabledId, int? userId, string messageText, bool printAll)
+        public int Insert(MessageType messageType, int? orderId, int? roomId, int? tableId, int? userId, string messageText, bool printAll)
         {
             return Insert(new Model.Message
             {
                 tipoMessaggio = messageType.GetStringValue(),
                 idComanda = orderId,
                 idSala = roomId,
-                idTavolo = tabledId,
+                idTavolo = tableId,
                 idUtente = userId,
                 testoMessaggio = messageText,
                 StampaCompleta = printAll ? 1 : 0,
@@ -35,7 +35,7 @@ namespace CalviLor.DataAccess.Message
         /// <summary>
         /// A PrintDocument message whose Messaggio1 holds the document type number.
         /// </summary>
-        public int Insert(DocumentType documentType, int? orderId, int? roomId, int? tabledId, int? userId)
+        public int Insert(DocumentType documentType, int? orderId, int? roomId, int? tableId, int? userId)
         {
             return Insert(new Model.Message
             {
@@ -43,7 +43,7 @@ namespace CalviLor.DataAccess.Message
                 Messaggio1 = ((int)documentType).ToString(),
                 idComanda = orderId,
                 idSala = roomId,
-                idTavolo = tabledId,
+                idTavolo = tableId,
                 idUtente = userId,
                 DataOra = DateTime.Now
             });

@@ -27,7 +27,7 @@ namespace CalviLor.DataAccess.Bing.Maps
         public GeocodeResult GetLocation(string applicationId, double latitude, double longitude)
         {
             GeocodeServiceClient geocodeService = new GeocodeServiceClient("BasicHttpBinding_IGeocodeService");
-            ReverseGeocodeRequest rgr = new ReverseGeocodeRequest
+            ReverseGeocodeRequest reverseGeocodeRequest = new ReverseGeocodeRequest
             {
                 Location = new Location
                 {
@@ -42,7 +42,7 @@ namespace CalviLor.DataAccess.Bing.Maps
             GeocodeResponse geocodeResponse;
             try
             {
-                geocodeResponse = geocodeService.ReverseGeocode(rgr);
+                geocodeResponse = geocodeService.ReverseGeocode(reverseGeocodeRequest);
                 geocodeService.Close();
             }
             catch
