@@ -4,7 +4,7 @@ namespace CalviLor.DTO.Order {
   /// </summary>
   public enum DeliveryType {
     /// <summary>
-    /// TakeAway = 0 is also the result of an unparsed string.
+    /// TakeAway = 0 is the default when the member is absent; an unparsed string becomes HomeDelivery.
     /// </summary>
     TakeAway = 0, HomeDelivery = 1
   }
