@@ -22,7 +22,7 @@ namespace CalviLor.Tests
         private const string Desktop = "Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0";
         private const string IPhone = "Mozilla/5.0 (iPhone; CPU iPhone OS 17_0 like Mac OS X) Safari/604.1";
         private const string OldExplorer = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
-        private static readonly string WebRoot = Path.Combine(WebApplication.Root, "001_CalviLor", "src", "Service");
+        private static readonly string WebRoot = Path.Combine(WebApplication.Root, "CalviLor", "src", "Service");
 
         static HandlerAndPageTests()
         {

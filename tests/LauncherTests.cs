@@ -116,7 +116,7 @@ namespace CalviLor.Tests
         public void TheTrayProgramShowsItsIconWhateverTheWorkingDirectory()
         {
             // Started from another folder, where the relative web root of its settings is missing: the error icon.
-            string program = Path.Combine(WebApplication.Root, "004_CalviLorServerConsole", "bin", "Debug", "net48", "CalviLor.ServerConsole.exe");
+            string program = Path.Combine(WebApplication.Root, "CalviLor.ServerConsole", "bin", "Debug", "net48", "CalviLor.ServerConsole.exe");
             var start = new System.Diagnostics.ProcessStartInfo("timeout", "-k 5 10 xvfb-run -a mono --trace=M:CalviLor.ServerConsole.MyOrderContext:SetupErrorNotifyIcon " + program)
             {
                 WorkingDirectory = Temporary.Folder(), UseShellExecute = false, RedirectStandardOutput = true

@@ -72,7 +72,7 @@ namespace CalviLor.Tests
             string database = Path.Combine(Temporary.Folder(), "calvilor.db");
             sqlServer = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 14330 \"{1}\" \"{2}\"",
                 Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "net48", "SqlServer.exe"), database,
-                Path.Combine(Root, "007_CalviLorDataAccess", "Database", "CalviLor.sql"))) { UseShellExecute = false });
+                Path.Combine(Root, "CalviLor.DataAccess", "Database", "CalviLor.sql"))) { UseShellExecute = false });
             geocodeService = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 18090",
                 Path.Combine(Root, "stubs", "GeocodeService", "bin", "Debug", "net48", "GeocodeService.exe"))) { UseShellExecute = false });
             WaitForPort(14330);

@@ -1,5 +1,5 @@
 // Stand-in for the Bing Maps SOAP geocode service (not reachable from here): its IGeocodeService wire contract, written by hand.
-// Names, namespaces and actions match the client contract in 007_CalviLorDataAccess/src/Bing/Maps; only a subset of the
+// Names, namespaces and actions match the client contract in CalviLor.DataAccess/src/Bing/Maps; only a subset of the
 // members is declared. Data members go on the wire in alphabetical order, as on the client side; members the client
 // does not declare (the Address fields, GeocodeLocation's) are skipped there on reading.
 using System.Runtime.Serialization;
