@@ -23,4 +23,3 @@ namespace CalviLor.DTO {
     public T Message { get; set; }
   }
 }
-namespace CalviLor.DataAccess.Utils { } // named by the DTO files' using lines; it holds no type

@@ -1,5 +1,4 @@
 using CalviLor.DataAccess.Order;
-using CalviLor.DataAccess.Utils;
 using System.Runtime.Serialization;
 
 namespace CalviLor.DTO.Customer {

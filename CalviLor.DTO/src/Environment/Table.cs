@@ -1,4 +1,3 @@
-using CalviLor.DataAccess.Utils;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,4 +1,3 @@
-using CalviLor.DataAccess.Utils;
 using System.Runtime.Serialization;
 
 namespace CalviLor.DTO.I18N {

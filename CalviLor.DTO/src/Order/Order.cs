@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CalviLor.DataAccess.Utils;
 
 namespace CalviLor.DTO.Order {
   /**

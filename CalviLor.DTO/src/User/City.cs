@@ -1,4 +1,3 @@
-using CalviLor.DataAccess.Utils;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
