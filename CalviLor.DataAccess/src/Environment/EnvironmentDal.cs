@@ -17,7 +17,6 @@ namespace CalviLor.DataAccess.Environment
         public List<Room> GetRooms()
         {
             return DataContext.Rooms
-                    .Select(room => room)
                     .ToList();
         }
 
@@ -33,7 +32,6 @@ namespace CalviLor.DataAccess.Environment
         public List<Table> GetTables()
         {
             return DataContext.Tables
-                    .Select(table => table)
                     .ToList();
         }
 
@@ -56,7 +54,6 @@ namespace CalviLor.DataAccess.Environment
         public List<TableStatusColor> GetTableStatusColor()
         {
             return DataContext.TableStatusColors
-                    .Select(tableStatusColors => tableStatusColors)
                     .ToList();
         }
 
