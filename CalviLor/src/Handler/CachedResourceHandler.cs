@@ -7,8 +7,8 @@ using Yahoo.Yui.Compressor;
 namespace CalviLor.Handler
 {
     /// <summary>
-    /// 基于资源类型（如JavaScript、CSS等）缓存相关资源
-    /// 返回一个被缓存的资源或由派生类动态生成相应的资源
+    /// Caches resources by resource type (such as JavaScript or CSS): returns a cached resource
+    /// or the resource the derived class generates
     /// </summary>
     public abstract class CachedResourceHandler : UserAgentAwareHandler, IHttpHandler, ICachedResourceHandler
     {

@@ -60,9 +60,6 @@ namespace CalviLor.Service {
             }
 
             log.Info("Initializing OAuth context");
-            string basePath = HttpRuntime.AppDomainAppPath;
-            if (!basePath.EndsWith("/")) basePath += "/";
-            
             // Both stores are assigned before Initialize is called, and each application start
             // creates new instances of them.
             OAuthContext.TokenManager = new InMemoryTokenManager();
