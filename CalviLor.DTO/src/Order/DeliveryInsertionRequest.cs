@@ -17,7 +17,7 @@ namespace CalviLor.DTO.Order {
       // Sends the enum name rather than its number, for example "HomeDelivery" instead of 1.
       get { return deliveryType.ToString(); }
       set { DeliveryType type = CalviLor.DTO.Order.DeliveryType.HomeDelivery;
-        // Null, unknown or undefined numeric text keeps the preset value; case is ignored.
+        // Null, unknown or undefined numeric text gives HomeDelivery; case is ignored.
         if (!Enum.TryParse<DeliveryType>(value, true, out type) || !Enum.IsDefined(typeof(DeliveryType), type))
           type = CalviLor.DTO.Order.DeliveryType.HomeDelivery;
         deliveryType = type;

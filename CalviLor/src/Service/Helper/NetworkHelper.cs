@@ -46,7 +46,6 @@ namespace CalviLor.Service.Helper
                 udpClient.EnableBroadcast = true;
 
                 udpClient.Send(sendBytes, sendBytes.Length, ip);
-                udpClient.Close();
             }
         }
     }
